@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Sirenix.OdinInspector;
 
 /// <summary>
 /// Serializable shop entry; the name and count are read live, so they follow the language and

@@ -51,8 +51,7 @@ public class HyperCrossInterstatial : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The one-second wait gives CrossPromotionState.games a chance to arrive, but the array is
-	/// read before the wait, so games set during it are not seen.
+	/// The one-second wait gives CrossPromotionState.games a chance to arrive.
 	/// </summary>
 	IEnumerator Start()
 	{
@@ -66,8 +65,8 @@ public class HyperCrossInterstatial : MonoBehaviour
 			Debug.LogError("HyperCrossInterstatial.cs:: There should be a Tutorial PlayerPref!");
 		}
 
-		RensaVia.CrossPromotion.HyperGame[] allGames = RensaVia.CrossPromotion.CrossPromotionState.games;
 		yield return new WaitForSeconds(1.0f);
+		RensaVia.CrossPromotion.HyperGame[] allGames = RensaVia.CrossPromotion.CrossPromotionState.games;
 		
 		if(allGames != null) {
 			// CROSS PROMO LOGIC

@@ -219,8 +219,6 @@ public class TutorialManager : MonoBehaviour {
         }
         if (wasTrash)
         {
-            // TrashCount 2 matches none of the branches, so after the second trash the third
-            // tutorial waits for the fourth.
             if (PlayerPrefs.GetInt("TrashCount") == 0)
             {
                 CanvasManager.instance.DisableMenuInterections();
@@ -233,7 +231,7 @@ public class TutorialManager : MonoBehaviour {
                 SecondTrashTutorial.SetActive(true);
                 CallAnalytics("TUTORIAL_TRASH_TWO");
             }
-            else if (PlayerPrefs.GetInt("TrashCount") == 3)
+            else if (PlayerPrefs.GetInt("TrashCount") == 2)
             {
                 ThirdTrashTutorial.SetActive(true);
                 CallAnalytics("TUTORIAL_TRASH_THREE");

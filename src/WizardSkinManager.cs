@@ -208,10 +208,10 @@ public class WizardSkinManager : MonoBehaviour {
     {
 
         
-        // The portrait isn't set here; PortaitRenderer is left to other code.
         HeadRenderer.sprite = HeadSprite;
         BodyRenderer.sprite = BodySprite;
         HandRenderer.sprite = HandSprite;
+        PortaitRenderer.sprite = PortraitSprite;
         
     }
 }
