@@ -39,7 +39,7 @@ public class MivoMex : MonoBehaviour
         }
     }
 
-    public const string URL = "https://promo.example/api/claimV2/";
+    public string URL = "https://promo.example/api/claimV2/"; // set by the scene
     public static MivoMex instance = null;
 
     private static NetReward root;

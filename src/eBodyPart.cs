@@ -1,0 +1,7 @@
+public enum eBodyPart
+{
+    face,
+    body,
+    hands,
+    emblem
+}

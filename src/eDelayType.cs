@@ -1,0 +1,6 @@
+public enum eDelayType
+{
+    seconds,
+    minutes,
+    hours
+}

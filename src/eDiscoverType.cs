@@ -1,0 +1,6 @@
+public enum eDiscoverType
+{
+    newDiscover,
+    repeated,
+    trash
+}

@@ -1,0 +1,7 @@
+public enum ePotState
+{
+    empty,
+    cooking,
+    gather,
+    clear
+}

@@ -1,0 +1,57 @@
+// Stand-in for the VoxelBusters native plugins SDK, written for this project: local notifications. Nothing
+// is shown; what the game schedules is kept in NotificationService.Scheduled until it is cancelled.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace VoxelBusters.NativePlugins
+{
+    [Flags]
+    public enum NotificationType
+    {
+        None = 0,
+        Badge = 1,
+        Sound = 2,
+        Alert = 4
+    }
+
+    public class CrossPlatformNotification
+    {
+        public string AlertBody { get; set; }
+
+        public DateTime FireDate { get; set; }
+
+        public string SoundName { get; set; }
+
+        public IDictionary UserInfo { get; set; }
+    }
+
+    public class NotificationService
+    {
+        /// <summary>Host-readable: the notifications scheduled and not cancelled, in scheduling order.</summary>
+        public static List<CrossPlatformNotification> Scheduled = new List<CrossPlatformNotification>();
+
+        /// <summary>Host-readable: the types the game asked permission for (None until it asks).</summary>
+        public static NotificationType RegisteredTypes = NotificationType.None;
+
+        private static int lastID;
+
+        public void RegisterNotificationTypes(NotificationType _notificationTypes)
+        {
+            RegisteredTypes = _notificationTypes;
+        }
+
+        /// <summary>Keeps the notification and returns the identifier the plugin gives it.</summary>
+        public string ScheduleLocalNotification(CrossPlatformNotification _notification)
+        {
+            Scheduled.Add(_notification);
+            lastID++;
+            return lastID.ToString();
+        }
+
+        public void CancelAllLocalNotification()
+        {
+            Scheduled.Clear();
+        }
+    }
+}
