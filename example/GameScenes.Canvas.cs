@@ -648,6 +648,8 @@ public static partial class GameScenes
 		tm.potManager = s.pot;
 
 		s.pot.LANDADOR = s.landador;
+		s.input.mixButton = s.mixButton;
+		s.mixButton.SetActive(false);
 		s.pot.cloudSaveGO = s.cloudDialogGO;
 
 		LANDADORActivator activator = s.landador.GetComponent<LANDADORActivator>();

@@ -23,6 +23,7 @@ public static partial class GameScenes
 		public CanvasManager canvasManager;
 		public TutorialManager tutorial;
 		public PotManager pot;
+		public PlayerInputManager input;
 		public GameObject hourGlass, landador, shareButton, purpleBG, shareBG, shareLogo, alchemistsPopup, bookShopPopup;
 		public ScaleTweenV2 coinsTween, gemsTween, booksTween;
 		public Transform coinsCounter, gemsCounter;
@@ -173,6 +174,7 @@ public static partial class GameScenes
 		SpriteRenderer drag = SpriteObj("DragIngredient", room.transform, null, 0, 0, 40);
 		drag.gameObject.SetActive(false);
 		pim.dragRender = drag;
+		s.input = pim;
 
 		// The golden ingredient: shown on its schedule, a tap pays a coin.
 		GameObject golden = Go("GoldenIngredient", room.transform, -3f, -3.2f);

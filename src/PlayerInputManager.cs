@@ -24,6 +24,12 @@ public class PlayerInputManager : MonoBehaviour
 
     public float tapFlyTime = 0.25f;
 
+    /// <summary>
+    /// Shown once both pot slots hold an ingredient (PotManager.gatherDropTrigger gives 2), hidden
+    /// while cooking.
+    /// </summary>
+    public GameObject mixButton;
+
     private ScreenIngredient pressedIngredient;
 
     private Vector3 pressPosition;
@@ -31,6 +37,24 @@ public class PlayerInputManager : MonoBehaviour
     void Awake()
     {
         instance = this;
+        PotManager.gatherDropTrigger += ShowMixButton;
+        PotManager.cookingStateTrigger += HideMixButton;
+    }
+
+    void OnDestroy()
+    {
+        PotManager.gatherDropTrigger -= ShowMixButton;
+        PotManager.cookingStateTrigger -= HideMixButton;
+    }
+
+    void ShowMixButton(int recipeCount)
+    {
+        mixButton.SetActive(recipeCount >= 2);
+    }
+
+    void HideMixButton()
+    {
+        mixButton.SetActive(false);
     }
 
     void Update()
