@@ -288,9 +288,8 @@ public static partial class GameScenes
 			ui.bookRenderer = ImageObj(n + "Cover", button.transform, null, 0, 40, 200, 260);
 			ui.nameLabel = Label(n + "Name", button.transform, string.Empty, 0, -130);
 			ui.countLabel = Label(n + "Count", button.transform, string.Empty, 0, -170);
-			ui.priceObject = ImageObj(n + "Price", button.transform, "gem", 0, -210, 60, 60).gameObject;
+			ui.priceObject = ImageObj(n + "Price", button.transform, "coin", 0, -210, 60, 60).gameObject;
 			ui.priceLabel = Label(n + "PriceLabel", ui.priceObject.transform, string.Empty, 50, 0);
-			ui.payWithGems = true;
 			AddButton(button, ui.OnTap);
 			shop.bookButtons[i] = ui;
 		}

@@ -263,8 +263,8 @@ public class LANDADORActivator : MonoBehaviour
         IngredientLog.UpdateLog(PlayerPrefs.GetInt("POT_INGREDIENT"), PlayerPrefs.GetInt("LAST_PARENTINGREDIENT_0"), PlayerPrefs.GetInt("LAST_PARENTINGREDIENT_1"),type, UnbiasedTime.Instance.Now(), (Books)PlayerPrefs.GetInt("POT_INGREDIENT_BookType"));
         PotManager.CallEndTravel();
 
-        // Waits half a second after ending the travel before comparing with the cloud save.
-        yield return new WaitForSeconds(0.5f);
+        // Compares with the cloud save without a wait: this object is inactive by now, so a yield
+        // here would end the routine before the compare.
         CloudSaveManagerOG.instance.CompareStuff();
     }
     void OnDisable()

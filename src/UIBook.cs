@@ -15,10 +15,6 @@ public class UIBook : MonoBehaviour
 	public TextMeshProUGUI countLabel;
 	public GameObject priceObject;
 	public TextMeshProUGUI priceLabel;
-	/// <summary>
-	/// The Price is paid in gems when set, else in coins.
-	/// </summary>
-	public bool payWithGems;
 	public float selectedScale = 1.1f;
 
 	public BookData currentBook;
@@ -78,17 +74,9 @@ public class UIBook : MonoBehaviour
 			return;
 		}
 
-		if (!isFree)
+		if (!isFree && !Inventory.PurchaseWithCoins(currentBook.Price))
 		{
-			bool paid = payWithGems ? Inventory.PurchaseWithGems(currentBook.Price) : Inventory.PurchaseWithCoins(currentBook.Price);
-			if (!paid)
-			{
-				if (payWithGems)
-				{
-					CanvasManager.instance.EnableShop();
-				}
-				return;
-			}
+			return;
 		}
 
 		PlayerPrefs.SetInt(currentBook.bookType + "_OWNED", 1);

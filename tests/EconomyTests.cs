@@ -1,0 +1,142 @@
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using Google2u;
+using UnityEngine;
+using VoxelBusters.NativePlugins;
+using Xunit;
+
+public class EconomyTests : GameTest
+{
+	static string Shown(string name) => Commands.Shown(Find(name));
+
+	void StartPlayed()
+	{
+		StartNew();
+		Type(StartTests.TutorialLines);
+	}
+
+	[Fact]
+	public void EarnedCoinsAndGemsFlyToTheCountersAndAreSaved()
+	{
+		StartPlayed();
+		Type("tap FreeCoinsButton");
+		Assert.InRange(Inventory.GetCoinCount(), 0, 29);
+		Type("wait 3");
+		Assert.Equal(30, Inventory.GetCoinCount());
+		Assert.Equal("\"30\"", Shown("CoinsLabel"));
+
+		IronSource.OfferwallCredits = 12;
+		Type("tap ShopButton", "tap OfferwallButton", "focus off", "focus on", "tap CollectGemsButton", "wait 3");
+		Assert.Equal(12, Inventory.GetGemCount());
+		Assert.Equal("\"12\"", Shown("GemsLabel"));
+		Assert.Contains("SFX_Money gems", EngineHost.playedClips);
+
+		Restart();
+		Assert.Equal("\"30\"", Shown("CoinsLabel"));
+		Assert.Equal("\"12\"", Shown("GemsLabel"));
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void DailyDealExchangesCoinsForGemsAndShowsTheNextDeal()
+	{
+		StartPlayed();
+		Type("wait 1");
+		Assert.True(Find("DailyNotification").activeInHierarchy);
+		Inventory.AddCoins(150);
+		Type("tap DailyDealButton");
+		Assert.False(Find("DailyNotification").activeInHierarchy);
+		Assert.Equal("\"100\"", Shown("DealCost"));
+		Assert.Equal("\"5\"", Shown("DealGems"));
+		Assert.Matches("^\"" + Regex.Escape(LanguageWizard.GetGameText(Game.rowIds.daily_timer)) + " \\d+h \\d+m\"$", Shown("DealTimer"));
+
+		Type("tap ExchangeButton");
+		Assert.Equal(50, Inventory.GetCoinCount());
+		Assert.Equal(5, Inventory.GetGemCount());
+		Assert.Equal("\"250\"", Shown("DealCost"));
+		Assert.Equal("\"15\"", Shown("DealGems"));
+
+		Type("tap ExchangeButton");
+		Assert.Equal(50, Inventory.GetCoinCount());
+		Assert.Equal(5, Inventory.GetGemCount());
+		Assert.Equal("\"250\"", Shown("DealCost"));
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void DailyDealResetsToTheFirstDealAtTheNextTenOClock()
+	{
+		StartPlayed();
+		Inventory.AddCoins(100);
+		Type("tap DailyDealButton", "tap ExchangeButton", "tap DailyDealClose");
+		PlayerPrefs.SetString("PRESENT_DAY_", DateTime.Now.AddMinutes(-1).ToString(CultureInfo.InvariantCulture));
+		Type("wait 31");
+		Assert.True(Find("DailyNotification").activeInHierarchy);
+		Type("tap DailyDealButton");
+		Assert.Equal("\"100\"", Shown("DealCost"));
+		DateTime next = DailyRewardGemManager.TriggerTime;
+		Assert.Equal(new TimeSpan(10, 0, 0), next.TimeOfDay);
+		Assert.InRange(next, DateTime.Now, DateTime.Now.AddDays(1));
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void SharingADiscoveryAndTheAlchemistEachPayFiftyCoins()
+	{
+		StartPlayed();
+		Type("drag Ingredient_0 to Pot", "tap Ingredient_2", "tap MixButton", "wait 11", "tap Pot");
+		Type("tap ShareButton", "wait 1");
+		Assert.Single(Sharing.Shown);
+		Assert.NotNull(Sharing.Shown[0].Image);
+		Assert.Equal(50, Inventory.GetCoinCount());
+		Assert.True(Find("GameUI").activeInHierarchy);
+		Assert.False(Find("ShareBG").activeInHierarchy);
+		Type("tap LANDADOR", "wait 3");
+		int coins = Inventory.GetCoinCount();
+
+		Type("tap AlchemistsButton", "tap ShareAlchemistButton", "wait 1");
+		Assert.Equal(2, Sharing.Shown.Count);
+		Assert.Equal(LanguageWizard.GetGameText(Game.rowIds.str_share_alchemist), Sharing.Shown[1].Text);
+		Assert.Equal(coins + 50, Inventory.GetCoinCount());
+		Assert.True(Find("AlchemistButtons").activeInHierarchy);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void ScreenTakerHandsTheCaptureOverOnlyAfterTheFrameEnds()
+	{
+		StartNew();
+		Texture2D area = null, screen = null;
+		ScreenTaker.instance.CaptureRect((RectTransform)Find("ShareArea").transform, t => area = t);
+		ScreenTaker.instance.CaptureScreen(t => screen = t, TextureFormat.RGB24);
+		Assert.Null(area);
+		Assert.Null(screen);
+		EngineHost.Frame();
+		Assert.Equal(1080, area.width);
+		Assert.Equal(1080, area.height);
+		Assert.Equal(UnityEngine.Screen.width, screen.width);
+		Assert.Equal(UnityEngine.Screen.height, screen.height);
+	}
+
+	[Fact]
+	public void EscapeAsksToQuitUnlessBlocked()
+	{
+		StartPlayed();
+		Type("key Escape");
+		Assert.True(Find("QuestionBox").activeInHierarchy);
+		Assert.Equal("\"" + LanguageWizard.GetGameText(Game.rowIds.prompt_quit_game) + "\"", Shown("QuestionLabel"));
+		Type("tap NoButton");
+		Assert.False(Find("QuestionBox").activeInHierarchy);
+		Assert.False(EngineHost.quitRequested);
+
+		CanvasManager.isBlockedEscapeKey = true;
+		Type("key Escape");
+		Assert.False(Find("QuestionBox").activeInHierarchy);
+
+		CanvasManager.isBlockedEscapeKey = false;
+		Type("key Escape", "tap YesButton");
+		Assert.True(EngineHost.quitRequested);
+		Assert.Empty(EngineHost.exceptions);
+	}
+}

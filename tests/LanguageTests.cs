@@ -1,0 +1,64 @@
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+public class LanguageTests : GameTest
+{
+	static TextMeshProUGUI Label(string name)
+	{
+		return Find(name).GetComponent<TextMeshProUGUI>();
+	}
+
+	[Fact]
+	public void SwitchingLanguageChangesTextsAndFontsAndIsKept()
+	{
+		StartNew();
+		Type(ServicesTests.Tutorial);
+		Type("tap SettingsButton");
+		Assert.Equal("Settings", Label("SettingsPopupTitle").text);
+		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
+
+		Type("tap Language_Russian");
+		Assert.Equal("Настройки", Label("SettingsPopupTitle").text);
+		Assert.Equal("Cyr", Label("SettingsPopupTitle").font.name);
+		Assert.Equal("Cyr2", Label("SettingsPopupTitle").fontMaterial.name);
+		Assert.Equal("Cyr", Label("NotificationsLabel").font.name);
+
+		Type("tap Language_Spanish");
+		Assert.Equal("Ajustes", Label("SettingsPopupTitle").text);
+		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
+
+		Type("tap Language_ChineseTraditional");
+		PlayerPrefs.Save();
+		Restart();
+		Type("tap SettingsButton");
+		Assert.Equal("設置", Label("SettingsPopupTitle").text);
+		Assert.Equal("CHTrad", Label("SettingsPopupTitle").font.name);
+		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "focus off");
+		Assert.Equal("別忘了看你攪拌的結果，奇蹟等著你哦！", VoxelBusters.NativePlugins.NotificationService.Scheduled[1].AlertBody);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void ANewPlayerGetsTheSystemLanguageAndChineseSimplifiedItsOwnFont()
+	{
+		Application.systemLanguage = SystemLanguage.ChineseSimplified;
+		try
+		{
+			StartNew();
+			Assert.Equal("是", Label("CloudYesLabel").text);
+			Assert.Equal("CHSimp", Label("CloudYesLabel").font.name);
+			Type(ServicesTests.Tutorial);
+			Type("tap SettingsButton");
+			Assert.Equal("CHSimp2", Label("SettingsPopupTitle").fontMaterial.name);
+			Type("tap Language_English");
+			Assert.Equal("Settings", Label("SettingsPopupTitle").text);
+			Assert.Equal(0, PlayerPrefs.GetInt("CURRENT_LANGUAGE"));
+			Assert.Empty(EngineHost.exceptions);
+		}
+		finally
+		{
+			Application.systemLanguage = SystemLanguage.English;
+		}
+	}
+}
