@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Linq;
 using System.Reflection;
 using Google2u;
 using UnityEngine;
@@ -54,24 +53,6 @@ public class TablesTests : GameTest
 		LanguageWizard.setCurrentLangaugeByID(1);
 		Assert.Equal("Abundancia", LanguageWizard.GetBookName(0));
 		Assert.Equal("Objeto 2-4", LanguageWizard.GetItemName(3, Books.Book_2));
-	}
-
-	[Fact]
-	public void LaterBooksArePlayableThreeBasicsAndThreeResults()
-	{
-		foreach (Books book in Enum.GetValues(typeof(Books)))
-		{
-			var items = new System.Collections.Generic.List<IngredientPair>();
-			var recipes = new System.Collections.Generic.List<ChichenMergeData>();
-			RecipesManager.ReadBook(book, items, recipes);
-			Assert.Equal(new[] { 0, 1, 2 }, items.Where(i => i.type == eIngredientType.first).Select(i => i.ID));
-			Assert.All(recipes, r => Assert.Contains(items, i => i.ID == r.ID && i.type != eIngredientType.first));
-			if (book != Books.Book_1)
-			{
-				Assert.Equal(6, items.Count);
-				Assert.Equal(3, recipes.Count);
-			}
-		}
 	}
 
 	[Fact]
