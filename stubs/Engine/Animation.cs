@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (part: Animator and legacy Animation), written for this project; it draws nothing.
 // Nothing moves: they keep parameters, speed and enabled, and fire the animation events the scene gives them with
-// AddEvent: after SetTrigger(name) / Play(name), once `delay` seconds of game time have passed,
+// AddEvent: after Play(name), once `delay` seconds of game time have passed,
 // SendMessage(method) on their object, as a clip's animation event would. An Animator plays its state "Entry"
 // each time it starts (enabled, or its object activated); Animation.Play() with no clip name plays "Entry".
 using System.Collections.Generic;
@@ -25,50 +25,25 @@ namespace UnityEngine
     public sealed class Animator : AnimationEventsBase
     {
         Dictionary<string, object> parameters = new Dictionary<string, object>();
-        HashSet<string> pendingTriggers = new HashSet<string>();
 
         public float speed { get; set; } = 1f;
 
-        public void SetTrigger(string name)
-        {
-            if (isActiveAndEnabled) Fire(name); else pendingTriggers.Add(name);
-        }
-        public void Play(string stateName) { if (isActiveAndEnabled) Fire(stateName); }
-
         public void SetBool(string name, bool value) => parameters[name] = value;
-        public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
         public void SetInteger(string name, int value) => parameters[name] = value;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
-        public void SetFloat(string name, float value) => parameters[name] = value;
-        public float GetFloat(string name) => parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
-
-        internal override void OnEnabled()
-        {
-            base.OnEnabled();
-            foreach (var t in pendingTriggers) Fire(t);
-            pendingTriggers.Clear();
-        }
     }
 
     public sealed class Animation : AnimationEventsBase
     {
-        string playingState;
-
-        public bool isPlaying => playingState != null && isActiveAndEnabled;
-        public bool IsPlaying(string name) => isPlaying && playingState == name;
-
         public bool Play() => Play("Entry");
         public bool Play(string animation)
         {
             if (!isActiveAndEnabled) return false;
-            playingState = animation;
             Fire(animation);
             return true;
         }
 
         public void Stop()
         {
-            playingState = null;
             EngineHost.CancelEvents(this);
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (part: audio), written for this project; it draws nothing.
-// Nothing is heard: sources keep their clip, volume, mute, loop and playing state, and every clip played is
+// Nothing is heard: sources keep their clip, volume, loop and playing state, and every clip played is
 // recorded in EngineHost.playedClips.
 using System;
 
@@ -15,11 +15,7 @@ namespace UnityEngine
             => new AudioClip { name = name, length = (float)lengthSamples / frequency };
     }
 
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-    }
+    public sealed class AudioListener : Behaviour { }
 
     public sealed class AudioSource : Behaviour
     {
@@ -29,7 +25,6 @@ namespace UnityEngine
 
         public AudioClip clip { get; set; }
         public float volume { get => _volume; set => _volume = Mathf.Clamp01(value); }
-        public bool mute { get; set; }
         public bool loop { get; set; }
         public bool playOnAwake { get; set; } = true;
 

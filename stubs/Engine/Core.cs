@@ -3,13 +3,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+    public enum SendMessageOptions { RequireReceiver }
 
     public class Object
     {
@@ -20,7 +18,6 @@ namespace UnityEngine
         string _name = "";
 
         public virtual string name { get => _name; set => _name = value; }
-        public int GetInstanceID() => id;
         public override string ToString() => name + " (" + GetType().FullName + ")";
         public override int GetHashCode() => id;
         public override bool Equals(object other) => other is Object o ? this == o : other == null && !Alive(this);
@@ -42,14 +39,9 @@ namespace UnityEngine
         }
         public static void DontDestroyOnLoad(Object target) => EngineHost.KeepOnLoad(target);
 
-        public static T Instantiate<T>(T original) where T : Object => (T)EngineHost.Clone(original, null, false, null);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
         public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object
-            => (T)EngineHost.Clone(original, parent, instantiateInWorldSpace, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => (T)EngineHost.Clone(original, null, true, (position, rotation));
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-            => (T)EngineHost.Clone(original, parent, true, (position, rotation));
+            => (T)EngineHost.Clone(original, parent, instantiateInWorldSpace);
     }
 
     public class ScriptableObject : Object { }
@@ -65,12 +57,7 @@ namespace UnityEngine
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (var t in components) AddComponent(t);
-        }
         internal GameObject(string name, bool asset)
         {
             this.name = name;
@@ -85,14 +72,6 @@ namespace UnityEngine
         public bool activeSelf => _activeSelf;
         public bool activeInHierarchy
             => !destroyed && !isAsset && _activeSelf && (_transform.parent is null || _transform.parent._go.activeInHierarchy);
-        public Scene scene
-        {
-            get
-            {
-                var root = _transform.root._go;
-                return new Scene(root.sceneData);
-            }
-        }
 
         public void SetActive(bool value)
         {
@@ -107,8 +86,7 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var r in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (r != null && GetComponent(r) == null) AddComponent(r);
+                if (req.m_Type0 != null && GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
             if (type == typeof(RectTransform)) return _transform is RectTransform rt ? rt : ReplaceTransform();
             if (type == typeof(Transform)) return _transform;
             var c = (Component)Activator.CreateInstance(type, true);
@@ -143,13 +121,6 @@ namespace UnityEngine
             foreach (var c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
             return null;
         }
-        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            var all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : default;
-        }
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             var list = new List<T>();
@@ -164,8 +135,6 @@ namespace UnityEngine
         }
 
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             int receivers = 0;
@@ -199,18 +168,8 @@ namespace UnityEngine
         public GameObject gameObject => _go;
         public Transform transform => _go?._transform;
         public override string name { get => _go != null ? _go.name : base.name; set { if (_go != null) _go.name = value; else base.name = value; } }
-        public string tag { get => _go.tag; set => _go.tag = value; }
-        public bool CompareTag(string t) => _go.tag == t;
 
         public T GetComponent<T>() => _go.GetComponent<T>();
-        public Component GetComponent(Type type) => _go.GetComponent(type);
-        public T GetComponentInChildren<T>() => _go.GetComponentInChildren<T>();
-        public T GetComponentInChildren<T>(bool includeInactive) => _go.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>() => _go.GetComponentsInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool includeInactive) => _go.GetComponentsInChildren<T>(includeInactive);
-        public void SendMessage(string methodName) => _go.SendMessage(methodName);
-        public void SendMessage(string methodName, object value) => _go.SendMessage(methodName, value);
-        public void SendMessage(string methodName, object value, SendMessageOptions options) => _go.SendMessage(methodName, value, options);
     }
 
     public class Behaviour : Component
@@ -239,7 +198,6 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => EngineHost.StartCoroutine(this, routine);
         public void StopCoroutine(IEnumerator routine) => EngineHost.StopCoroutines(this, c => c.root == routine);
-        public void StopCoroutine(Coroutine routine) => EngineHost.StopCoroutines(this, c => c == routine);
         public void StopAllCoroutines() => EngineHost.StopCoroutines(this, c => true);
     }
 
@@ -260,7 +218,6 @@ namespace UnityEngine
         public Vector3 localPosition { get => _localPosition; set => _localPosition = value; }
         public Vector3 localScale { get => _localScale; set => _localScale = value; }
         public Vector3 localEulerAngles { get => _localEuler; set => _localEuler = value; }
-        public Quaternion localRotation { get => Quaternion.Euler(_localEuler); set => _localEuler = value.eulerAngles; }
         public Vector3 lossyScale => _parent == null ? _localScale : Vector3.Scale(_parent.lossyScale, _localScale);
         public Vector3 position
         {
@@ -272,7 +229,6 @@ namespace UnityEngine
             get => _parent == null ? _localEuler : _parent.eulerAngles + _localEuler;
             set => _localEuler = _parent == null ? value : value - _parent.eulerAngles;
         }
-        public Quaternion rotation { get => Quaternion.Euler(eulerAngles); set => eulerAngles = value.eulerAngles; }
 
         static Vector3 Div(Vector3 a, Vector3 s)
             => new Vector3(s.x == 0 ? 0 : a.x / s.x, s.y == 0 ? 0 : a.y / s.y, s.z == 0 ? 0 : a.z / s.z);
@@ -282,7 +238,6 @@ namespace UnityEngine
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
 
-        public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (p is null || p.destroyed) p = null;
@@ -299,17 +254,6 @@ namespace UnityEngine
                 eulerAngles = euler;
             }
             EngineHost.RefreshTree(_go);
-        }
-
-        public Transform Find(string n)
-        {
-            var t = this;
-            foreach (var part in n.Split('/'))
-            {
-                t = t.children.FirstOrDefault(c => c._go.name == part);
-                if (t == null) return null;
-            }
-            return t;
         }
     }
 
@@ -365,23 +309,10 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-            : this(requiredComponent, requiredComponent2) { m_Type2 = requiredComponent3; }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)] public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public sealed class HeaderAttribute : Attribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : Attribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public sealed class SpaceAttribute : Attribute { public readonly float height; public SpaceAttribute() { height = 8; } public SpaceAttribute(float height) { this.height = height; } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class TextAreaAttribute : Attribute { public TextAreaAttribute() { } public TextAreaAttribute(int minLines, int maxLines) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class TooltipAttribute : Attribute { public readonly string tooltip; public TooltipAttribute(string tooltip) { this.tooltip = tooltip; } }
 }

@@ -359,7 +359,7 @@ namespace UnityEngine
 
         // ---- Instantiate ----
 
-        internal static Object Clone(Object original, Transform parent, bool worldStays, (Vector3 pos, Quaternion rot)? at)
+        internal static Object Clone(Object original, Transform parent, bool worldStays)
         {
             if (!(original is GameObject) && !(original is Component))
             {
@@ -385,7 +385,6 @@ namespace UnityEngine
                     t._localPosition = src._transform.position; t._localScale = src._transform.lossyScale; t._localEuler = src._transform.eulerAngles;
                     if (parent != null) t.SetParent(parent, true);
                 }
-                if (at != null) { clone._transform.position = at.Value.pos; clone._transform.rotation = at.Value.rot; }
             }
             finally { deferDepth--; }
             RefreshTree(clone);

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     public abstract class UnityEventBase
@@ -19,7 +18,6 @@ namespace UnityEngine.Events
         protected List<TAction> listeners = new List<TAction>();
 
         public void AddListener(TAction call) => listeners.Add(call);
-        public void RemoveListener(TAction call) => listeners.Remove(call);
         public void RemoveAllListeners() => listeners.Clear();
 
         internal override UnityEventBase Copy()
@@ -34,11 +32,5 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase<UnityAction>
     {
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
-    }
-
-    [Serializable]
-    public class UnityEvent<T0> : UnityEventBase<UnityAction<T0>>
-    {
-        public void Invoke(T0 arg0) { foreach (var l in listeners.ToArray()) l(arg0); }
     }
 }

@@ -6,11 +6,7 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
-        Mouse0 = 323, Mouse1 = 324, Mouse2 = 325
+        Escape = 27, Space = 32, A = 97
     }
 
     public static class Input
@@ -24,7 +20,6 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => button == 0 && up;
         public static bool GetMouseButton(int button) => button == 0 && (held || down);
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => keysDown.Contains(key);
 
         internal static void SetMouse(Vector3 pos, bool pressed)
         {

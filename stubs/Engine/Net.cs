@@ -20,13 +20,12 @@ namespace UnityEngine
         readonly List<string> fields = new List<string>();
 
         public void AddField(string fieldName, string value) => fields.Add(Uri.EscapeDataString(fieldName) + "=" + Uri.EscapeDataString(value ?? ""));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
 
         public byte[] data => Encoding.UTF8.GetBytes(string.Join("&", fields));
         public Dictionary<string, string> headers => new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
     }
 
-    public sealed class WWW : CustomYieldInstruction, IDisposable
+    public sealed class WWW : CustomYieldInstruction
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         readonly Task task;
@@ -38,8 +37,6 @@ namespace UnityEngine
 
         public WWW(string url) { this.url = url; task = Task.Run(() => Fetch(null, null)); }
         public WWW(string url, WWWForm form) { this.url = url; task = Task.Run(() => Fetch(form.data, form.headers)); }
-        public WWW(string url, byte[] postData) : this(url, postData, new Dictionary<string, string>()) { }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers) { this.url = url; task = Task.Run(() => Fetch(postData, headers)); }
 
         async Task Fetch(byte[] post, Dictionary<string, string> headers)
         {
@@ -79,11 +76,8 @@ namespace UnityEngine
 
         public override bool keepWaiting => !isDone;
         public string error { get { Done(); return _error; } }
-        public byte[] bytes { get { Done(); return _bytes; } }
         public string text { get { Done(); return Encoding.UTF8.GetString(_bytes); } }
-        public Texture2D texture { get { var t = new Texture2D(2, 2); LoadImageIntoTexture(t); return t; } }
         public void LoadImageIntoTexture(Texture2D tex) { Done(); tex.LoadImage(_bytes); }
-        public void Dispose() { }
 
         void Done() => task.Wait();
     }
@@ -97,7 +91,6 @@ namespace UnityEngine
             NumberHandling = JsonNumberHandling.AllowReadingFromString,
             TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { UnityFields } }
         };
-        static readonly JsonSerializerOptions pretty = new JsonSerializerOptions(options) { WriteIndented = true };
 
         static void UnityFields(JsonTypeInfo info)
         {
@@ -114,9 +107,6 @@ namespace UnityEngine
                 }
         }
 
-        public static string ToJson(object obj) => ToJson(obj, false);
-        public static string ToJson(object obj, bool prettyPrint)
-            => obj == null ? "" : JsonSerializer.Serialize(obj, obj.GetType(), prettyPrint ? pretty : options);
         public static T FromJson<T>(string json) => (T)FromJson(json, typeof(T));
         public static object FromJson(string json, Type type)
             => string.IsNullOrEmpty(json) ? null : JsonSerializer.Deserialize(json, type, options);

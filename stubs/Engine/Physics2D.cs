@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (part: 2D physics queries and layers), written for this project; it draws nothing.
-// Only overlap queries exist: they test points and circles against the world boxes of active, enabled
+// Only overlap queries exist: they test circles against the world boxes of active, enabled
 // BoxCollider2Ds.
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ namespace UnityEngine
         }
 
         int mask;
-        public int value { get => mask; set => mask = value; }
 
         public static implicit operator int(LayerMask m) => m.mask;
         public static implicit operator LayerMask(int v) => new LayerMask { mask = v };
@@ -29,19 +28,10 @@ namespace UnityEngine
             for (i = 8; i < 32; i++) if (names[i] == null) { names[i] = layerName; return i; }
             return -1;
         }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
-            return m;
-        }
     }
 
     public class Collider2D : Behaviour
     {
-        public Vector2 offset { get; set; }
-
         internal virtual bool Overlaps(Vector2 center, float radius) => false;
     }
 
@@ -52,7 +42,7 @@ namespace UnityEngine
         internal override bool Overlaps(Vector2 p, float radius)
         {
             var scale = transform.lossyScale;
-            Vector2 c = (Vector2)transform.position + new Vector2(offset.x * scale.x, offset.y * scale.y);
+            Vector2 c = transform.position;
             float hx = Math.Abs(size.x * scale.x) / 2, hy = Math.Abs(size.y * scale.y) / 2;
             float dx = Math.Max(Math.Abs(p.x - c.x) - hx, 0), dy = Math.Max(Math.Abs(p.y - c.y) - hy, 0);
             return dx * dx + dy * dy <= radius * radius;
@@ -61,26 +51,12 @@ namespace UnityEngine
 
     public static class Physics2D
     {
-        public const int DefaultRaycastLayers = ~(1 << 2);
-        public const int AllLayers = ~0;
-
         static IEnumerable<Collider2D> Hits(Vector2 center, float radius, int layerMask)
             => EngineHost.objects.ToList()
                 .Where(g => g.activeInHierarchy && (layerMask & (1 << g.layer)) != 0)
                 .SelectMany(g => g.components.OfType<Collider2D>())
                 .Where(c => !c.destroyed && c.enabled && c.Overlaps(center, radius));
 
-        // The nearest to the camera (lowest z) wins; among equals the one made last, as it is drawn on top.
-        public static Collider2D OverlapPoint(Vector2 point) => OverlapPoint(point, DefaultRaycastLayers);
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask)
-        {
-            Collider2D best = null;
-            foreach (var c in Hits(point, 0, layerMask))
-                if (best == null || c.transform.position.z <= best.transform.position.z) best = c;
-            return best;
-        }
-
-        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius) => OverlapCircleAll(point, radius, DefaultRaycastLayers);
         public static Collider2D[] OverlapCircleAll(Vector2 point, float radius, int layerMask) => Hits(point, radius, layerMask).ToArray();
     }
 }

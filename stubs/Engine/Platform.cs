@@ -12,21 +12,14 @@ namespace UnityEngine
     {
         public static float time => (float)EngineHost.Now;
         public static float deltaTime => EngineHost.inFixed ? EngineHost.fixedDeltaTime : EngineHost.frameTime * EngineHost.timeScale;
-        public static float unscaledDeltaTime => EngineHost.frameTime;
-        public static float fixedDeltaTime { get => EngineHost.fixedDeltaTime; set => EngineHost.fixedDeltaTime = value; }
         public static float timeScale { get => EngineHost.timeScale; set => EngineHost.timeScale = Math.Max(0f, value); }
         public static float timeSinceLevelLoad => (float)(EngineHost.Now - EngineHost.levelLoadTime);
-        public static float realtimeSinceStartup => (float)EngineHost.realtime;
     }
 
     public static class Debug
     {
         public static void Log(object message) => EngineHost.log.WriteLine(Text(message));
-        public static void Log(object message, Object context) => Log(message);
-        public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + Text(message));
-        public static void LogWarning(object message, Object context) => LogWarning(message);
         public static void LogError(object message) => Console.Error.WriteLine("Error: " + Text(message));
-        public static void LogError(object message, Object context) => LogError(message);
         public static void LogException(Exception exception)
         {
             EngineHost.exceptions.Add(exception);
@@ -37,16 +30,12 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
-        LinuxPlayer = 13, LinuxEditor = 16
+        OSXEditor = 0, OSXPlayer = 1, IPhonePlayer = 8, Android = 11
     }
 
     public enum SystemLanguage
     {
-        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
-        Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean,
-        Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian,
-        Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown
+        Chinese = 6, English = 10, Portuguese = 28, Russian = 30, Spanish = 34, ChineseSimplified = 40, ChineseTraditional = 41
     }
 
     public static class Application
@@ -85,14 +74,13 @@ namespace UnityEngine
         }
     }
 
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
+    public enum ScreenOrientation { Portrait = 1 }
 
     public static class Screen
     {
         public static int width { get; private set; } = 1080;
         public static int height { get; private set; } = 1920;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.Portrait;
-        public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
     }
 
     // There is no art: every load answers a blank asset of the asked type, named after the last part of the path.
@@ -101,7 +89,6 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string), Object> loaded = new Dictionary<(Type, string), Object>();
 
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
-        public static Object Load(string path) => Load(path, typeof(Object));
 
         public static Object Load(string path, Type systemTypeInstance)
         {

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine (part: PlayerPrefs), written for this project; it draws nothing.
 // Values live in memory; after PlayerPrefs.Load(path) they are also written to that file (JSON) on every change,
 // so a killed run resumes.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
@@ -57,9 +56,7 @@ namespace UnityEngine
         public static int GetInt(string key) => Get(key, 0);
         public static int GetInt(string key, int defaultValue) => Get(key, defaultValue);
         public static float GetFloat(string key) => Get(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => Get(key, defaultValue);
         public static string GetString(string key) => Get(key, "");
-        public static string GetString(string key, string defaultValue) => Get(key, defaultValue);
         public static bool HasKey(string key) => values.ContainsKey(key);
         public static void DeleteKey(string key) { if (values.Remove(key)) Save(); }
         public static void DeleteAll() { values.Clear(); Save(); }

@@ -16,13 +16,12 @@ namespace UnityEngine.Purchasing.Extension
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
-    public enum PurchaseProcessingResult { Complete, Pending }
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum ProductType { Consumable }
+    public enum PurchaseProcessingResult { Complete }
+    public enum InitializationFailureReason { NoProductsAvailable = 1 }
     public enum PurchaseFailureReason
     {
-        PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled,
-        PaymentDeclined, DuplicateTransaction, Unknown
+        ProductUnavailable = 2, PaymentDeclined = 5
     }
 
     public interface IStoreExtension { }
@@ -35,7 +34,6 @@ namespace UnityEngine.Purchasing
     {
         ProductCollection products { get; }
         void InitiatePurchase(Product product);
-        void InitiatePurchase(string productId);
     }
 
     public interface IStoreListener
@@ -50,22 +48,13 @@ namespace UnityEngine.Purchasing
     {
         public string id { get; }
         public string storeSpecificId { get; }
-        public ProductType type { get; }
-        public ProductDefinition(string id, ProductType type) { this.id = id; storeSpecificId = id; this.type = type; }
+        public ProductDefinition(string id) { this.id = id; storeSpecificId = id; }
     }
 
     public class ProductMetadata
     {
         public string localizedPriceString { get; }
-        public string localizedTitle { get; }
-        public string localizedDescription { get; }
-        public string isoCurrencyCode { get; }
-        public decimal localizedPrice { get; }
-        public ProductMetadata(string priceString, string title, string description, string currencyCode, decimal localizedPrice)
-        {
-            localizedPriceString = priceString; localizedTitle = title; localizedDescription = description;
-            isoCurrencyCode = currencyCode; this.localizedPrice = localizedPrice;
-        }
+        public ProductMetadata(string priceString) { localizedPriceString = priceString; }
     }
 
     public class Product
@@ -73,9 +62,6 @@ namespace UnityEngine.Purchasing
         public ProductDefinition definition { get; }
         public ProductMetadata metadata { get; }
         public bool availableToPurchase => true;
-        public string transactionID { get; internal set; }
-        public string receipt { get; internal set; }
-        public bool hasReceipt => receipt != null;
         internal Product(ProductDefinition definition, ProductMetadata metadata) { this.definition = definition; this.metadata = metadata; }
     }
 
@@ -110,7 +96,7 @@ namespace UnityEngine.Purchasing
         public ConfigurationBuilder AddProduct(string id, ProductType type) => AddProduct(id, type, null);
         public ConfigurationBuilder AddProduct(string id, ProductType type, string localizedPriceString)
         {
-            products.Add((new ProductDefinition(id, type), localizedPriceString));
+            products.Add((new ProductDefinition(id), localizedPriceString));
             return this;
         }
 
@@ -124,9 +110,7 @@ namespace UnityEngine.Purchasing
             var products = builder.products.Select(p =>
             {
                 string price = p.price ?? (StandardPurchasingModule.Prices.TryGetValue(p.def.id, out var s) ? s : StandardPurchasingModule.DefaultPrice);
-                decimal.TryParse(new string(price.Where(ch => char.IsDigit(ch) || ch == '.').ToArray()), System.Globalization.NumberStyles.Number,
-                    System.Globalization.CultureInfo.InvariantCulture, out var amount);
-                return new Product(p.def, new ProductMetadata(price, p.def.id, "", "USD", amount));
+                return new Product(p.def, new ProductMetadata(price));
             }).ToArray();
             var store = new Store(listener, new ProductCollection(products));
             EngineHost.Post(() =>
@@ -140,25 +124,18 @@ namespace UnityEngine.Purchasing
     sealed class Store : IStoreController, IExtensionProvider, IAppleExtensions, IGooglePlayConfiguration
     {
         readonly IStoreListener listener;
-        int transactions;
         public ProductCollection products { get; }
         public string publicKey { get; private set; }
 
         public Store(IStoreListener listener, ProductCollection products) { this.listener = listener; this.products = products; }
 
-        public void InitiatePurchase(string productId) => InitiatePurchase(products.WithID(productId));
         public void InitiatePurchase(Product product)
         {
             EngineHost.Post(() =>
             {
                 if (product == null) listener.OnPurchaseFailed(null, PurchaseFailureReason.ProductUnavailable);
                 else if (!StandardPurchasingModule.TestPays) listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
-                else
-                {
-                    product.transactionID = "test-" + (++transactions);
-                    product.receipt = "{\"Store\":\"fake\",\"TransactionID\":\"" + product.transactionID + "\"}";
-                    listener.ProcessPurchase(new PurchaseEventArgs(product));
-                }
+                else listener.ProcessPurchase(new PurchaseEventArgs(product));
             });
         }
 

@@ -13,18 +13,16 @@ namespace UnityEngine
         public virtual int height { get; set; }
     }
 
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
 
     public class Texture2D : Texture
     {
         byte[] encoded;   // the PNG this texture was loaded from, while its contents are unchanged
 
-        public TextureFormat format { get; private set; }
-
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain)
         {
-            this.width = width; this.height = height; this.format = format;
+            this.width = width; this.height = height;
         }
 
         // Reads the size from a PNG header; other data is refused (returns false), as Unity does for data it can't decode.
@@ -95,8 +93,7 @@ namespace UnityEngine
     public class RenderTexture : Texture
     {
         public static RenderTexture active { get; set; }
-        public int depth { get; set; }
-        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; this.depth = depth; }
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
     }
 
     public sealed class Sprite : Object
@@ -114,13 +111,11 @@ namespace UnityEngine
     public class Material : Object
     {
         internal Material() { }
-        public Material(Material source) { name = source.name; }
     }
 
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
-        public Material material { get; set; }
         public int sortingOrder { get; set; }
     }
 

@@ -27,22 +27,12 @@ namespace UnityEngine.SceneManagement
     {
         public int handle, buildIndex;
         public string name;
-        public bool loaded;
     }
 
     public struct Scene
     {
         readonly SceneData data;
         internal Scene(SceneData data) { this.data = data; }
-
-        public string name => data?.name;
-        public int buildIndex => data?.buildIndex ?? -1;
-        public int handle => data?.handle ?? 0;
-        public bool isLoaded => data != null && data.loaded;
-        public bool IsValid() => data != null;
-
-        public static bool operator ==(Scene a, Scene b) => a.data == b.data;
-        public static bool operator !=(Scene a, Scene b) => a.data != b.data;
         public override bool Equals(object o) => o is Scene s && s.data == data;
         public override int GetHashCode() => data?.handle ?? 0;
     }
@@ -52,27 +42,13 @@ namespace UnityEngine.SceneManagement
         internal static readonly Dictionary<int, (string name, Action build)> registry = new Dictionary<int, (string, Action)>();
         internal static readonly List<SceneData> loaded = new List<SceneData>();
         internal static SceneData active, building;
-        internal static SceneData dontDestroy = new SceneData { handle = -1, buildIndex = -1, name = "DontDestroyOnLoad", loaded = true };
+        internal static SceneData dontDestroy = new SceneData { handle = -1, buildIndex = -1, name = "DontDestroyOnLoad" };
         static readonly List<(AsyncOperation op, Action run)> operations = new List<(AsyncOperation, Action)>();
         static int nextHandle;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
-        public static Scene GetActiveScene() => new Scene(active);
-
         public static void LoadScene(int sceneBuildIndex) => LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single);
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) => LoadSceneAsync(sceneBuildIndex, mode);
-        public static void LoadScene(string sceneName) => LoadSceneAsync(sceneName, LoadSceneMode.Single);
-        public static void LoadScene(string sceneName, LoadSceneMode mode) => LoadSceneAsync(sceneName, mode);
-
-        public static AsyncOperation LoadSceneAsync(string sceneName) => LoadSceneAsync(sceneName, LoadSceneMode.Single);
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
-        {
-            foreach (var r in registry) if (r.Value.name == sceneName) return LoadSceneAsync(r.Key, mode);
-            Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings");
-            return null;
-        }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) => LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single);
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode)
         {
             if (!registry.ContainsKey(sceneBuildIndex))
@@ -86,8 +62,6 @@ namespace UnityEngine.SceneManagement
         }
 
         public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) => Unload(loaded.FirstOrDefault(s => s.buildIndex == sceneBuildIndex));
-        public static AsyncOperation UnloadSceneAsync(string sceneName) => Unload(loaded.FirstOrDefault(s => s.name == sceneName));
-        public static AsyncOperation UnloadSceneAsync(Scene scene) => Unload(loaded.FirstOrDefault(s => new Scene(s) == scene));
 
         static AsyncOperation Unload(SceneData data)
         {
@@ -101,7 +75,6 @@ namespace UnityEngine.SceneManagement
             {
                 foreach (var g in EngineHost.objects.Where(g => g.transform.parent == null && g.sceneData == data).ToList())
                     EngineHost.DestroyNow(g);
-                data.loaded = false;
                 loaded.Remove(data);
                 if (active == data) active = loaded.FirstOrDefault();
             }));
@@ -131,11 +104,10 @@ namespace UnityEngine.SceneManagement
             {
                 foreach (var g in EngineHost.objects.Where(g => g.transform.parent == null && g.sceneData != dontDestroy).ToList())
                     EngineHost.DestroyNow(g);
-                foreach (var s in loaded) s.loaded = false;
                 loaded.Clear();
                 EngineHost.levelLoadTime = EngineHost.time;
             }
-            var data = new SceneData { handle = ++nextHandle, buildIndex = buildIndex, name = name, loaded = true };
+            var data = new SceneData { handle = ++nextHandle, buildIndex = buildIndex, name = name };
             loaded.Add(data);
             if (mode == LoadSceneMode.Single || active == null) active = data;
             building = data;

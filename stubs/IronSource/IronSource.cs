@@ -18,9 +18,8 @@ public class IronSource
     /// <summary>Host-readable: each ad shown, in order ("rewardedVideo", "interstitial", "offerwall:PLACEMENT").</summary>
     public static List<string> Shown = new List<string>();
 
-    /// <summary>Host-readable: the app key and ad units given to init (null before init).</summary>
+    /// <summary>Host-readable: the app key given to init (null before init).</summary>
     public static string AppKey;
-    public static string[] AdUnits;
 
     private bool interstitialLoaded;
     private int pendingCredits;
@@ -29,7 +28,6 @@ public class IronSource
     public void init(string appKey, params string[] adUnits)
     {
         AppKey = appKey;
-        AdUnits = adUnits;
     }
 
     public void validateIntegration()
@@ -56,7 +54,7 @@ public class IronSource
         }
         Shown.Add("rewardedVideo");
         IronSourceEvents.RaiseRewardedVideoAdOpened();
-        IronSourceEvents.RaiseRewardedVideoAdRewarded(new IronSourcePlacement("DefaultRewardedVideo", "Virtual Item", 1));
+        IronSourceEvents.RaiseRewardedVideoAdRewarded(new IronSourcePlacement());
         IronSourceEvents.RaiseRewardedVideoAdClosed();
     }
 
@@ -130,36 +128,10 @@ public class IronSourceAdUnits
     public const string REWARDED_VIDEO = "rewardedvideo";
     public const string INTERSTITIAL = "interstitial";
     public const string OFFERWALL = "offerwall";
-    public const string BANNER = "banner";
 }
 
 public class IronSourcePlacement
 {
-    private readonly string placementName;
-    private readonly string rewardName;
-    private readonly int rewardAmount;
-
-    public IronSourcePlacement(string placementName, string rewardName, int rewardAmount)
-    {
-        this.placementName = placementName;
-        this.rewardName = rewardName;
-        this.rewardAmount = rewardAmount;
-    }
-
-    public string getPlacementName()
-    {
-        return placementName;
-    }
-
-    public string getRewardName()
-    {
-        return rewardName;
-    }
-
-    public int getRewardAmount()
-    {
-        return rewardAmount;
-    }
 }
 
 public class IronSourceError
@@ -171,16 +143,6 @@ public class IronSourceError
     {
         code = errorCode;
         description = errorDescription;
-    }
-
-    public int getCode()
-    {
-        return code;
-    }
-
-    public string getDescription()
-    {
-        return description;
     }
 
     public override string ToString()

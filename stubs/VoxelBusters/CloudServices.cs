@@ -20,9 +20,6 @@ namespace VoxelBusters.NativePlugins
         /// <summary>Host-settable: the file that keeps the store between runs (null: memory only).</summary>
         public static string FilePath;
 
-        /// <summary>Host-readable: how many times the game synchronised (pushed) the store.</summary>
-        public static int SyncCount;
-
         public void Initialise()
         {
             if (!string.IsNullOrEmpty(FilePath) && File.Exists(FilePath))
@@ -48,7 +45,6 @@ namespace VoxelBusters.NativePlugins
 
         public bool Synchronise()
         {
-            SyncCount++;
             if (!string.IsNullOrEmpty(FilePath))
             {
                 File.WriteAllText(FilePath, JsonSerializer.Serialize(Store));
