@@ -16,8 +16,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void ARewardedVideoPaysThirtyCoins()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		int coins = Inventory.GetCoinCount();
 		Type("tap FreeCoinsButton", "wait 5");
 		Assert.Equal(new[] { "rewardedVideo" }, IronSource.Shown);
@@ -31,8 +30,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void NoRewardedVideoLoadedPaysNothing()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		IronSource.RewardedVideoAvailable = false;
 		int coins = Inventory.GetCoinCount();
 		Type("tap FreeCoinsButton", "wait 5");
@@ -45,8 +43,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void TheHourglassVideoFinishesTheCooking()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		PlayerPrefs.SetInt("TravelTimes", 10);
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "wait 2");
 		Assert.Equal(ePotState.cooking, PotManager.state);
@@ -61,8 +58,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void AfterTwentyTravelsEveryFourthItemShowsAnInterstitialThatPaysCoins()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		PlayerPrefs.SetInt("TravelTimes", 20);
 		MixAndCollect(0, 2);
 		MixAndCollect(1, 2);
@@ -81,8 +77,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void BeforeTwentyTravelsNoInterstitialIsShown()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		PlayerPrefs.SetInt("ItemsForInterstitial", 0);
 		MixAndCollect(0, 2);
 		Assert.Empty(IronSource.Shown);
@@ -92,8 +87,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void OfferwallCreditsAreCollectedAsGems()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		IronSource.OfferwallCredits = 15;
 		int gems = Inventory.GetGemCount();
 		Type("tap GetGemsButton", "tap OfferwallButton", "focus off", "focus on");
@@ -109,8 +103,7 @@ public class AdsAndPurchaseTests : GameTest
 	[Fact]
 	public void StorePricesShowAndAPurchaseIsAnsweredUnpaidUnlessTheBillingPays()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		Type("tap GetGemsButton");
 		Assert.Contains("ProductPrice0 \"$0.99\"", Screen());
 		Product paid = null, failed = null;

@@ -6,14 +6,6 @@ using Xunit;
 
 public class AlchemistTests : GameTest
 {
-	static string Shown(string name) => Commands.Shown(Find(name));
-
-	void StartPlayed()
-	{
-		StartNew();
-		Type(StartTests.TutorialLines);
-	}
-
 	void StartCooking()
 	{
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_2", "tap MixButton");
@@ -23,7 +15,7 @@ public class AlchemistTests : GameTest
 	[Fact]
 	public void BuyingARandomAlchemistDressesTheRoomAlchemistAndAnOwnedOneCanBeChosen()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Inventory.AddGem(25);
 		Type("tap AlchemistsButton", "tap UnlockAlchemistButton", "tap YesButton");
 		int bought = PlayerPrefs.GetInt("SKIN_NOW");
@@ -44,7 +36,7 @@ public class AlchemistTests : GameTest
 	[Fact]
 	public void ThePortraitShowsTheChosenAlchemist()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Assert.Equal("[character0]", Shown("AlchemistPortrait"));
 		PlayerPrefs.SetInt("SKIN_3", 1);
 		Type("tap AlchemistsButton", "tap AlchemistMirror3");
@@ -57,7 +49,7 @@ public class AlchemistTests : GameTest
 	[Fact]
 	public void TheSpeechBubbleSpeaksOnlyWhileCookingWithGeneralLinesOrTheChosenAlchemistsOwn()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		PlayerPrefs.SetInt("SKIN_2", 1);
 		Type("tap AlchemistsButton", "tap AlchemistMirror2", "tap AlchemistsClose", "tap Alchemist");
 		Assert.False(Find("SpeechBubble").activeInHierarchy);
@@ -81,7 +73,7 @@ public class AlchemistTests : GameTest
 	[Fact]
 	public void TapsWhileCookingRaiseTheMoodWhichDecaysAndResetsWithTheTravel()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Animator animator = Find("Alchemist").GetComponent<Animator>();
 		StartCooking();
 		Type("tap Alchemist");
@@ -99,7 +91,7 @@ public class AlchemistTests : GameTest
 	[Fact]
 	public void MusicCookingLayerEffectsMuteAndVolume()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		SoundManager sound = SoundManager.instance;
 		Assert.Equal("BGM_Loop", sound.MusicSource.clip.name);
 		Assert.True(sound.MusicSource.isPlaying);

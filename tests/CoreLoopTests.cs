@@ -5,14 +5,6 @@ using Xunit;
 
 public class CoreLoopTests : GameTest
 {
-	void StartAfterTutorial()
-	{
-		StartNew();
-		Type(StartTests.TutorialLines);
-	}
-
-	static string Shown(string name) => Commands.Shown(Find(name));
-
 	static int ActivePearls() => PotManager.instance.redPotPearls.Count(p => p.gameObject.activeInHierarchy);
 
 	static Color Water() => Find("Water0").GetComponent<SpriteRenderer>().color;

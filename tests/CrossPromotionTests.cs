@@ -15,8 +15,7 @@ public class CrossPromotionTests : GameTest
 
 	void StartReturningPlayer()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		PlayerPrefs.Save();
 		Restart();
 	}
@@ -67,8 +66,7 @@ public class CrossPromotionTests : GameTest
 	[Fact]
 	public void AListArrivingDuringTheWaitStillPicksAPromoOtherThanThisGame()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		GameScenes.gamesListURL = Data("missing.json");
 		CrossPromotionState.games = null;
 		HyperCrossInterstatial old = Get<HyperCrossInterstatial>();

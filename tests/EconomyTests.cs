@@ -8,18 +8,10 @@ using Xunit;
 
 public class EconomyTests : GameTest
 {
-	static string Shown(string name) => Commands.Shown(Find(name));
-
-	void StartPlayed()
-	{
-		StartNew();
-		Type(StartTests.TutorialLines);
-	}
-
 	[Fact]
 	public void EarnedCoinsAndGemsFlyToTheCountersAndAreSaved()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("tap FreeCoinsButton");
 		Assert.InRange(Inventory.GetCoinCount(), 0, 29);
 		Type("wait 3");
@@ -41,7 +33,7 @@ public class EconomyTests : GameTest
 	[Fact]
 	public void DailyDealExchangesCoinsForGemsAndShowsTheNextDeal()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("wait 1");
 		Assert.True(Find("DailyNotification").activeInHierarchy);
 		Inventory.AddCoins(150);
@@ -67,7 +59,7 @@ public class EconomyTests : GameTest
 	[Fact]
 	public void DailyDealResetsToTheFirstDealAtTheNextTenOClock()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Inventory.AddCoins(100);
 		Type("tap DailyDealButton", "tap ExchangeButton", "tap DailyDealClose");
 		PlayerPrefs.SetString("PRESENT_DAY_", DateTime.Now.AddMinutes(-1).ToString(CultureInfo.InvariantCulture));
@@ -84,7 +76,7 @@ public class EconomyTests : GameTest
 	[Fact]
 	public void SharingADiscoveryAndTheAlchemistEachPayFiftyCoins()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_2", "tap MixButton", "wait 11", "tap Pot");
 		Type("tap ShareButton", "wait 1");
 		Assert.Single(Sharing.Shown);
@@ -122,7 +114,7 @@ public class EconomyTests : GameTest
 	[Fact]
 	public void EscapeAsksToQuitUnlessBlocked()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("key Escape");
 		Assert.True(Find("QuestionBox").activeInHierarchy);
 		Assert.Equal("\"" + LanguageWizard.GetGameText(Game.rowIds.prompt_quit_game) + "\"", Shown("QuestionLabel"));

@@ -15,12 +15,26 @@ using Xunit;
 public abstract class GameTest : IDisposable
 {
 	protected readonly StringWriter output = new StringWriter();
+
+	/// <summary>The lines that play the tutorial's first mix and collection, then finish it.</summary>
+	protected static readonly string[] TutorialLines =
+	{
+		"tap CloudNoButton", "tap TutorialNext0", "drag Ingredient_0 to Pot", "tap Ingredient_1", "tap MixButton", "wait 9",
+		"tap Pot", "tap LANDADOR", "wait 3", "tap TutorialNext5", "tap TutorialNext6", "tap TutorialNext7"
+	};
 	readonly string prefsFile = Path.Combine(Path.GetTempPath(), "alchemy-test-" + Guid.NewGuid().ToString("N") + ".prefs");
 
 	/// <summary>A new player: no saved prefs.</summary>
 	protected void StartNew()
 	{
 		Boot();
+	}
+
+	/// <summary>A new player who has played the tutorial through.</summary>
+	protected void StartAfterTutorial()
+	{
+		StartNew();
+		Type(TutorialLines);
 	}
 
 	/// <summary>The same player again: statics and scenes anew, prefs from the file, the wall clock going on.</summary>
@@ -127,6 +141,12 @@ public abstract class GameTest : IDisposable
 	protected static GameObject Find(string name)
 	{
 		return EngineHost.AllObjects().First(go => go.name == name);
+	}
+
+	/// <summary>The text or sprite an object shows, as `screen` prints it.</summary>
+	protected static string Shown(string name)
+	{
+		return Commands.Shown(Find(name));
 	}
 
 	protected static T Get<T>() where T : Component

@@ -12,8 +12,7 @@ public class LanguageTests : GameTest
 	[Fact]
 	public void SwitchingLanguageChangesTextsAndFontsAndIsKept()
 	{
-		StartNew();
-		Type(ServicesTests.Tutorial);
+		StartAfterTutorial();
 		Type("tap SettingsButton");
 		Assert.Equal("Settings", Label("SettingsPopupTitle").text);
 		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
@@ -48,7 +47,7 @@ public class LanguageTests : GameTest
 			StartNew();
 			Assert.Equal("是", Label("CloudYesLabel").text);
 			Assert.Equal("CHSimp", Label("CloudYesLabel").font.name);
-			Type(ServicesTests.Tutorial);
+			Type(TutorialLines);
 			Type("tap SettingsButton");
 			Assert.Equal("CHSimp2", Label("SettingsPopupTitle").fontMaterial.name);
 			Type("tap Language_English");

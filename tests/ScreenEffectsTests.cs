@@ -25,8 +25,7 @@ public class ScreenEffectsTests : GameTest
 	[Fact]
 	public void DiscoveryPopupSpinsItsLightAndItsTapHintFadesInThenHides()
 	{
-		StartNew();
-		Type(StartTests.TutorialLines);
+		StartAfterTutorial();
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_2", "tap MixButton", "wait 11", "tap Pot");
 		Transform light = Find("LANDADORLight").transform;
 		Image hint = Find("TapHint").GetComponent<Image>();
@@ -45,8 +44,7 @@ public class ScreenEffectsTests : GameTest
 	[Fact]
 	public void MoreGamesShowsOnlyWhileTheTutorialKeyExists()
 	{
-		StartNew();
-		Type(StartTests.TutorialLines);
+		StartAfterTutorial();
 		Assert.True(Find("MoreGamesButton").activeInHierarchy);
 		PlayerPrefs.DeleteKey("TUTORIAL");
 		Find("MenuUI").SetActive(false);
@@ -57,8 +55,7 @@ public class ScreenEffectsTests : GameTest
 	[Fact]
 	public void TransitionReloadsTheGameSceneKeepingTheTestCanvas()
 	{
-		StartNew();
-		Type(StartTests.TutorialLines);
+		StartAfterTutorial();
 		GameObject canvas = Find("Canvas");
 		GameObject testCanvas = Find("TestCanvas");
 		Inventory.AddCoins(42);

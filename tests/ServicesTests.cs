@@ -8,9 +8,6 @@ using Xunit;
 
 public class ServicesTests : GameTest
 {
-	public static readonly string[] Tutorial = { "tap CloudNoButton", "tap TutorialNext0", "drag Ingredient_0 to Pot", "tap Ingredient_1",
-		"tap MixButton", "wait 9", "tap Pot", "tap LANDADOR", "wait 3", "tap TutorialNext5", "tap TutorialNext6", "tap TutorialNext7" };
-
 	static readonly string[] PotTexts = { "Your mixture is ready!", "Psst, psst... come see what your alchemist made.", "The alchemist has something to show you." };
 
 	static void AssertNear(DateTime expected, DateTime actual)
@@ -21,8 +18,7 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void LosingFocusWhileCookingSchedulesThePotAndThreeRemindersAndGainingFocusCancelsThem()
 	{
-		StartNew();
-		Type(Tutorial);
+		StartAfterTutorial();
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "focus off");
 
 		CrossPlatformNotification[] scheduled = NotificationService.Scheduled.ToArray();
@@ -45,8 +41,7 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void APotAlreadyDoneSchedulesTheForgotReminderThreeMinutesAhead()
 	{
-		StartNew();
-		Type(Tutorial);
+		StartAfterTutorial();
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton");
 		EngineHost.startTime = EngineHost.startTime.AddHours(1);
 		Type("focus off");
@@ -59,8 +54,7 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void TheNotificationsSettingTurnsRemindersOffAndIsKept()
 	{
-		StartNew();
-		Type(Tutorial);
+		StartAfterTutorial();
 		Type("tap SettingsButton");
 		Assert.True(Find("NotificationsCheck").activeSelf);
 		Type("tap NotificationsButton");
@@ -88,7 +82,7 @@ public class ServicesTests : GameTest
 			MivoMex.SuccesfullPromoEvent += r => reward = r;
 			MivoMex.FailedPromoEvent += f => failure = f;
 
-			Type(Tutorial);
+			Type(TutorialLines);
 			Type("tap SettingsButton", "tap PromoCodeButton", "wait 1");
 			Assert.Null(failure);
 			Assert.Equal("ssl", reward.slug);
@@ -127,7 +121,7 @@ public class ServicesTests : GameTest
 		Assert.False(Find("CloudDialog").activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("IsCloudSaveAccepted"));
 		Assert.Empty(CloudServices.Store);
-		Type(Tutorial.Skip(1).ToArray());
+		Type(TutorialLines.Skip(1).ToArray());
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "wait 30", "tap Pot", "tap LANDADOR", "wait 3");
 
 		CloudSaveManagerOG.SaveData saved = JsonMapper.ToObject<CloudSaveManagerOG.SaveData>(CloudServices.Store[CloudSaveManagerOG.CloudKey]);
@@ -141,8 +135,7 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void WithoutConsentNothingIsUploaded()
 	{
-		StartNew();
-		Type(Tutorial);
+		StartAfterTutorial();
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "wait 30", "tap Pot", "tap LANDADOR", "wait 3", "focus on");
 		Assert.Empty(CloudServices.Store);
 		Assert.Empty(EngineHost.exceptions);
@@ -161,7 +154,7 @@ public class ServicesTests : GameTest
 	{
 		StartNew();
 		Type("tap CloudYesButton");
-		Type(Tutorial.Skip(1).ToArray());
+		Type(TutorialLines.Skip(1).ToArray());
 		Assert.True(CloudServices.Store.ContainsKey(CloudSaveManagerOG.CloudKey));
 		PutCloudCopyAhead(777);
 		Type("focus off", "focus on");

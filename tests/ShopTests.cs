@@ -6,18 +6,10 @@ using Xunit;
 
 public class ShopTests : GameTest
 {
-	static string Shown(string name) => Commands.Shown(Find(name));
-
-	void StartPlayed()
-	{
-		StartNew();
-		Type(StartTests.TutorialLines);
-	}
-
 	[Fact]
 	public void BookShopBuysTheNextBookWithCoinsAndSwitchesTheRoom()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("tap BooksButton");
 		Assert.Equal(Find("Book_1Button").transform.position, Find("BookGlow").transform.position);
 		Assert.Equal("[book_cover_1]", Shown("Book_1Cover"));
@@ -51,7 +43,7 @@ public class ShopTests : GameTest
 	[Fact]
 	public void TheBookAfterACompletedOneIsFree()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		int count = Get<BookShop>().ShopBookData[0].LimitCount;
 		for (int id = 0; id < count; id++)
 		{
@@ -74,7 +66,7 @@ public class ShopTests : GameTest
 	[Fact]
 	public void CauldronStoreBuysARandomLockedCauldronForGemsAfterConfirming()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		Type("tap CauldronsButton", "tap UnlockCauldronButton");
 		Assert.True(Find("ShopPopup").activeInHierarchy);
 		Assert.False(Find("CauldronStorePopup").activeInHierarchy);
@@ -97,7 +89,7 @@ public class ShopTests : GameTest
 	[Fact]
 	public void CauldronMirrorsPageAroundAndOnlyOwnedOnesAreChosen()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		PlayerPrefs.SetInt("Market_Cauldron_5", 1);
 		Type("tap CauldronsButton");
 		Assert.Equal("[cauldron0]", Shown("CauldronMirror0"));

@@ -6,15 +6,6 @@ using Xunit;
 
 public class StartTests : GameTest
 {
-	/// <summary>The tutorial's first mix and collection, then its last three steps.</summary>
-	public static readonly string[] TutorialLines =
-	{
-		"tap CloudNoButton", "tap TutorialNext0", "drag Ingredient_0 to Pot", "tap Ingredient_1", "tap MixButton", "wait 9",
-		"tap Pot", "tap LANDADOR", "wait 3", "tap TutorialNext5", "tap TutorialNext6", "tap TutorialNext7"
-	};
-
-	static string Shown(string name) => Commands.Shown(Find(name));
-
 	[Fact]
 	public void NewPlayerPlaysTheFirstMixAndCollection()
 	{
@@ -48,8 +39,7 @@ public class StartTests : GameTest
 	[Fact]
 	public void ReturningPlayerResumesCookingPotWalletBookAndSkin()
 	{
-		StartNew();
-		Type(TutorialLines);
+		StartAfterTutorial();
 		Inventory.AddCoins(90);
 		Inventory.AddGem(10);
 		Type("tap BooksButton", "tap Book_2Button", "tap BookShopClose");
@@ -83,8 +73,7 @@ public class StartTests : GameTest
 	[Fact]
 	public void RestartInGatherStateOpensThePopupOfTheCookedItem()
 	{
-		StartNew();
-		Type(TutorialLines);
+		StartAfterTutorial();
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_2", "tap MixButton", "wait 11");
 		Assert.Equal(ePotState.gather, PotManager.state);
 

@@ -58,8 +58,7 @@ public class TablesTests : GameTest
 	[Fact]
 	public void Book2RecipesCookTheirResultsAndCompletingItReportsItsAchievement()
 	{
-		StartNew();
-		Type(StartTests.TutorialLines);
+		StartAfterTutorial();
 		Inventory.AddCoins(50);
 		Type("tap BooksButton", "tap Book_2Button", "tap BookShopClose");
 		Assert.Equal(Books.Book_2, RecipesManager.currentBook);

@@ -7,12 +7,6 @@ public class TutorialTests : GameTest
 {
 	static string[] Events => Analytics.events.Select(e => e.name).ToArray();
 
-	void StartPlayed()
-	{
-		StartNew();
-		Type(StartTests.TutorialLines);
-	}
-
 	void MixAndCollect(int a, int b)
 	{
 		Type("drag Ingredient_" + a + " to Pot", "tap Ingredient_" + b, "tap MixButton", "wait 50", "tap Pot", "tap LANDADOR", "wait 3");
@@ -56,7 +50,7 @@ public class TutorialTests : GameTest
 	[Fact]
 	public void ThirdToFifthTravelsShowTheMinigameAlchemistAndHourglassTutorials()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		MixAndCollect(0, 2);
 		MixAndCollect(0, 3);
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_1", "tap MixButton");
@@ -84,7 +78,7 @@ public class TutorialTests : GameTest
 	[Fact]
 	public void EachOfTheFirstThreeFailedMixesShowsItsTrashTutorial()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		int[] pair = Pair(true);
 		MixAndCollect(pair[0], pair[1]);
 		Assert.True(Find("FirstTrashTutorial").activeInHierarchy);
@@ -103,7 +97,7 @@ public class TutorialTests : GameTest
 	[Fact]
 	public void FirstCreationAndCompletingTheFirstBookShowTheirTutorials()
 	{
-		StartPlayed();
+		StartAfterTutorial();
 		RoomIngredientsManager rooms = RoomIngredientsManager.instance;
 		ChichenMergeData last = RecipesManager.instance.recipes.First(r => rooms.TrophyIngredients.ContainsKey(r.ID));
 		foreach (int id in rooms.LevelIngredients.Keys.Where(id => id != last.ID))
