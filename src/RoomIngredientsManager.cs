@@ -89,7 +89,12 @@ public class RoomIngredientsManager : MonoBehaviour
 
     public bool isIngredientUnlocked(int id)
     {
-        return LevelIngredients[id].type == eIngredientType.first || PlayerPrefs.HasKey(UnlockKey(loadedBook, id));
+        return isOwned(LevelIngredients[id]);
+    }
+
+    static bool isOwned(IngredientPair item)
+    {
+        return item.type == eIngredientType.first || PlayerPrefs.HasKey(UnlockKey(item.book, item.ID));
     }
 
     public void UnlockIngredient(int id, Books iBook)
@@ -111,7 +116,7 @@ public class RoomIngredientsManager : MonoBehaviour
         int count = 0;
         foreach (IngredientPair item in items)
         {
-            if (item.type == eIngredientType.first || PlayerPrefs.HasKey(UnlockKey(iBook, item.ID)))
+            if (isOwned(item))
             {
                 count++;
             }
