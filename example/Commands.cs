@@ -74,22 +74,9 @@ public static class Commands
 		return true;
 	}
 
-	/// <summary>The first active object with that name, in creation order.</summary>
-	public static GameObject Find(string name)
-	{
-		foreach (GameObject go in EngineHost.AllObjects())
-		{
-			if (go != null && go.name == name && go.activeInHierarchy)
-			{
-				return go;
-			}
-		}
-		return null;
-	}
-
 	static void Tap(string name, TextWriter output)
 	{
-		GameObject go = Find(name);
+		GameObject go = GameObject.Find(name);
 		if (go == null)
 		{
 			output.WriteLine("no active object " + name);
@@ -118,8 +105,8 @@ public static class Commands
 
 	static void Drag(string fromName, string toName, TextWriter output)
 	{
-		GameObject from = Find(fromName);
-		GameObject to = Find(toName);
+		GameObject from = GameObject.Find(fromName);
+		GameObject to = GameObject.Find(toName);
 		if (from == null || to == null)
 		{
 			output.WriteLine("no active object " + (from == null ? fromName : toName));

@@ -65,9 +65,9 @@ public class ScreenEffectsTests : GameTest
 
 		EngineHost.AllObjects().Select(go => go.GetComponent<TransitionManager>()).First(t => t != null && !t.transtionScene).LoadTransitionScene();
 		Type("wait 6");
-		Assert.Null(Commands.Find("GameSplashImage"));
-		Assert.NotSame(canvas, Commands.Find("Canvas"));
-		Assert.Equal("\"42\"", Commands.Shown(Commands.Find("CoinsLabel")));
+		Assert.Null(GameObject.Find("GameSplashImage"));
+		Assert.NotSame(canvas, GameObject.Find("Canvas"));
+		Assert.Equal("\"42\"", Commands.Shown(GameObject.Find("CoinsLabel")));
 		Assert.Contains(testCanvas, EngineHost.AllObjects());
 		Assert.True(testCanvas.transform.GetChild(0).gameObject.activeSelf);
 		Assert.Empty(EngineHost.exceptions);

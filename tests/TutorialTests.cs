@@ -14,7 +14,7 @@ public class TutorialTests : GameTest
 
 	static int[] Pair(bool failed)
 	{
-		int[] owned = Enumerable.Range(0, GameScenes.RoomSlots).Where(id => Commands.Find("Ingredient_" + id) != null).ToArray();
+		int[] owned = Enumerable.Range(0, GameScenes.RoomSlots).Where(id => GameObject.Find("Ingredient_" + id) != null).ToArray();
 		return owned.SelectMany(a => owned.Where(b => b > a).Select(b => new[] { a, b })).First(pair =>
 		{
 			ChichenMergeData recipe = RecipesManager.instance.TryGetPairData(pair);
