@@ -183,13 +183,7 @@ public class CloudSaveManagerOG : MonoBehaviour
         {
             intKeys.AddRange(Expand(pattern));
         }
-        for (int b = 0; Enum.IsDefined(typeof(Books), b); b++)
-        {
-            for (int n = 0; n < MaxIndex; n++)
-            {
-                intKeys.Add(RoomIngredientsManager.UnlockKey((Books)b, n));
-            }
-        }
+        intKeys.AddRange(UnlockKeys());
         for (int i = 0; i < stores.Length; i++)
         {
             intKeys.AddRange(Expand(stores[i].StoreKey + "{n}"));
@@ -291,17 +285,28 @@ public class CloudSaveManagerOG : MonoBehaviour
         return count;
     }
 
-    static int OwnedItems(SaveData data)
+    /// <summary>
+    /// The owned-item keys of every book.
+    /// </summary>
+    static IEnumerable<string> UnlockKeys()
     {
-        int count = 0;
         for (int b = 0; Enum.IsDefined(typeof(Books), b); b++)
         {
             for (int n = 0; n < MaxIndex; n++)
             {
-                if (data.ints.ContainsKey(RoomIngredientsManager.UnlockKey((Books)b, n)))
-                {
-                    count++;
-                }
+                yield return RoomIngredientsManager.UnlockKey((Books)b, n);
+            }
+        }
+    }
+
+    static int OwnedItems(SaveData data)
+    {
+        int count = 0;
+        foreach (string key in UnlockKeys())
+        {
+            if (data.ints.ContainsKey(key))
+            {
+                count++;
             }
         }
         return count;
