@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Analytics;
 using Xunit;
 
 public class CoreLoopTests : GameTest
@@ -202,8 +203,11 @@ public class CoreLoopTests : GameTest
 		Assert.Equal(new[] { Books.Book_1 }, ended);
 		Assert.Contains(("achievement_book_1", 100.0), Social.reported);
 		Assert.True(Find("BookComplete").activeInHierarchy);
-		Type("tap LANDADOR", "wait 3", "tap BookCompleteOK");
+		Type("tap LANDADOR", "wait 3");
+		Assert.True(Find("CreationTutorial").activeInHierarchy);
+		Type("tap BookCompleteOK");
 		Assert.True(Find("BookShopPopup").activeInHierarchy);
+		Assert.Equal(new[] { "TUTORIAL_BOOKCOMPLETE_0", "TUTORIAL_CREATION" }, Analytics.events.Select(e => e.name).Where(e => e == "TUTORIAL_CREATION" || e == "TUTORIAL_BOOKCOMPLETE_0"));
 
 		PotManager.UnlockCookedIngredient();
 		Assert.Single(ended);

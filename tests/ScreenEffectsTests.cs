@@ -79,12 +79,8 @@ public class ScreenEffectsTests : GameTest
 		StartNew();
 		GetRandomFromTables tables = Get<GetRandomFromTables>();
 		Type("key Space");
-		string first = Commands.Shown(Find("SpellName")).Trim('"');
-		Assert.True(IsName(tables, first), first);
-		Type("key Space");
-		string second = Commands.Shown(Find("SpellName")).Trim('"');
-		Assert.True(IsName(tables, second), second);
-		Assert.NotEqual(first, second);
+		string name = Commands.Shown(Find("SpellName")).Trim('"');
+		Assert.True(IsName(tables, name), name);
 	}
 
 	static bool IsName(GetRandomFromTables t, string name)

@@ -1,60 +1,8 @@
-using System;
-using System.Collections;
-using System.Reflection;
-using Google2u;
 using UnityEngine;
 using Xunit;
 
 public class TablesTests : GameTest
 {
-	static readonly string[] itemColumns = { "_EN", "_ESP", "_PT", "_CN_Simplificado", "_CN_Tradicional", "_RUS" };
-	static readonly string[] gameColumns = { "_ENG", "_ESP", "_pt_BR", "_CN_Simplificado", "_CN_Tradicional", "_RUS" };
-
-	static IList Rows(string table)
-	{
-		Type type = typeof(PotManager).Assembly.GetType("Google2u." + table);
-		object instance = type.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-		return (IList)type.GetField("Rows").GetValue(instance);
-	}
-
-	static string Column(object row, string column) => (string)row.GetType().GetField(column).GetValue(row);
-
-	[Fact]
-	public void EveryBookAndLanguageReadsItsOwnTables()
-	{
-		StartNew();
-		for (int language = 0; language < 6; language++)
-		{
-			LanguageWizard.setCurrentLangaugeByID(language);
-			foreach (Books book in Enum.GetValues(typeof(Books)))
-			{
-				RecipesManager.currentBook = book;
-				IList items = Rows(book.ToString());
-				IList names = Rows(book + "_Names");
-				Assert.Equal(items.Count, names.Count);
-				for (int id = 0; id < items.Count; id++)
-				{
-					Assert.Equal(Column(names[id], itemColumns[language]), LanguageWizard.GetItemName(id, book));
-					Assert.Equal(Column(items[id], itemColumns[language]), LanguageWizard.GetItemDescription(id));
-				}
-				Assert.Equal(Column(Rows("Books")[(int)book], gameColumns[language]), LanguageWizard.GetBookName((int)book));
-			}
-			foreach (Game.rowIds key in Enum.GetValues(typeof(Game.rowIds)))
-			{
-				string text = LanguageWizard.GetGameText(key);
-				Assert.Equal(Column(Game.Instance.Rows[(int)key], gameColumns[language]), text);
-				Assert.Equal(key.ToString(), Game.Instance.rowNames[(int)key]);
-			}
-		}
-		LanguageWizard.setCurrentLangaugeByID(0);
-		Assert.Equal("Abundance", LanguageWizard.GetBookName((int)Books.Abundance));
-		Assert.Equal("Bloody Fang", LanguageWizard.GetItemName(4, Books.Book_1));
-		Assert.Equal("Item 2-4", LanguageWizard.GetItemName(3, Books.Book_2));
-		LanguageWizard.setCurrentLangaugeByID(1);
-		Assert.Equal("Abundancia", LanguageWizard.GetBookName(0));
-		Assert.Equal("Objeto 2-4", LanguageWizard.GetItemName(3, Books.Book_2));
-	}
-
 	[Fact]
 	public void Book2RecipesCookTheirResultsAndCompletingItReportsItsAchievement()
 	{

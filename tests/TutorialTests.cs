@@ -26,16 +26,20 @@ public class TutorialTests : GameTest
 	public void TutorialStepsFollowTheFirstMixAndReportEachStep()
 	{
 		StartNew();
+		Assert.True(TutorialManager.onTutorial);
 		Type("tap CloudNoButton", "tap TutorialNext0");
 		Assert.True(Find("TutorialStep1").activeInHierarchy);
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_1");
 		Assert.True(Find("TutorialStep2").activeInHierarchy);
 		Type("tap MixButton");
 		Assert.True(Find("TutorialStep3").activeInHierarchy);
+		Assert.Equal(ePotState.cooking, PotManager.state);
 		Type("wait 9");
 		Assert.True(Find("TutorialStep4").activeInHierarchy);
+		Assert.Equal(ePotState.gather, PotManager.state);
 		Type("tap Pot", "tap LANDADOR", "wait 3");
 		Assert.True(Find("TutorialStep5").activeInHierarchy);
+		Assert.True(RoomIngredientsManager.instance.isIngredientUnlocked(PlayerPrefs.GetInt(PotManager.ingredienttounlockkey)));
 		Assert.False(Find("MenuUI").activeInHierarchy);
 		Type("tap TutorialNext5", "tap TutorialNext6", "tap TutorialNext7");
 
@@ -91,26 +95,6 @@ public class TutorialTests : GameTest
 		MixAndCollect(pair[0], pair[1]);
 		Assert.True(Find("ThirdTrashTutorial").activeInHierarchy);
 		Assert.Equal(new[] { "TUTORIAL_TRASH_ONE", "TUTORIAL_TRASH_TWO", "TUTORIAL_TRASH_THREE" }, Events.Where(e => e.StartsWith("TUTORIAL_TRASH_")));
-		Assert.Empty(EngineHost.exceptions);
-	}
-
-	[Fact]
-	public void FirstCreationAndCompletingTheFirstBookShowTheirTutorials()
-	{
-		StartAfterTutorial();
-		RoomIngredientsManager rooms = RoomIngredientsManager.instance;
-		ChichenMergeData last = RecipesManager.instance.recipes.First(r => rooms.TrophyIngredients.ContainsKey(r.ID));
-		foreach (int id in rooms.LevelIngredients.Keys.Where(id => id != last.ID))
-		{
-			rooms.UnlockIngredient(id, Books.Book_1);
-		}
-		MixAndCollect(last.pair[0], last.pair[1]);
-		Assert.True(Find("CreationTutorial").activeInHierarchy);
-		Assert.True(Find("BookComplete").activeInHierarchy);
-		Type("tap BookCompleteOK");
-		Assert.True(Find("BookShopPopup").activeInHierarchy);
-		Assert.Contains("TUTORIAL_CREATION", Events);
-		Assert.Contains("TUTORIAL_BOOKCOMPLETE_0", Events);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }
