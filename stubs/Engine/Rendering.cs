@@ -139,7 +139,7 @@ namespace UnityEngine
                     foreach (var c in go.components)
                         if (c is Camera cam && cam.enabled && go.activeInHierarchy)
                         {
-                            if (go.CompareTag("MainCamera")) return cam;
+                            if (go.tag == "MainCamera") return cam;
                             if (first == null) first = cam;
                         }
                 if (first != null) return first;
