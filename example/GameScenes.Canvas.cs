@@ -191,6 +191,9 @@ public static partial class GameScenes
 
 		s.alchemistsPopup = BuildGameStore(s, canvas, "Alchemists", "Alchemist", out s.alchemistStore, "SKIN_", "Chars/character",
 			WizardSkinManager.SkinCount, s.alchemistSkin, 25, Game.rowIds.str_alchemists);
+		s.wizard.PortaitRenderer = ImageObj("AlchemistPortrait", s.alchemistsPopup.transform, null, -330, 350, 160, 160);
+		s.alchemistButtons = System.Array.Find(s.alchemistsPopup.GetComponentsInChildren<RectTransform>(true), t => t.name == "AlchemistButtons").gameObject;
+		ButtonObj("ShareAlchemistButton", s.alchemistButtons.transform, "share_button", 350, 0, () => s.gameShare.AlchemistShare());
 		alchemists.onClick.AddListener(Show(s.alchemistsPopup));
 		GameObject cauldronPopup = BuildGameStore(s, canvas, "CauldronStore", "Cauldron", out s.cauldronStore, "Market_Cauldron_",
 			"Cauldrons/cauldron", CauldronCount, s.cauldronSkin, 5, Game.rowIds.str_cauldrons);
@@ -226,7 +229,7 @@ public static partial class GameScenes
 		GameObject bannerGO = UI("CrossPromoBanner", canvas, 0, -900, 1080, 120);
 		AddImage(bannerGO, null);
 		HyperCrossGameBanner banner = bannerGO.AddComponent<HyperCrossGameBanner>();
-		AddButton(bannerGO, () => s.crossInterstitial.ClickBanner(banner.game != null ? banner.game.name : string.Empty));
+		AddButton(bannerGO, () => s.crossInterstitial.ClickBanner("CrossPromoBanner"));
 		s.crossActions.banner = banner;
 
 		// The share capture area (the room).
@@ -267,8 +270,6 @@ public static partial class GameScenes
 		for (int i = 0; i < 6; i++)
 		{
 			Books book = (Books)i;
-			List<IngredientPair> items = new List<IngredientPair>();
-			RecipesManager.ReadBook(book, items, null);
 			BookData data = new BookData();
 			data.bookType = book;
 			data.bookKeyUnlock = i == 0 ? book : (Books)(i - 1);
@@ -278,7 +279,7 @@ public static partial class GameScenes
 			data.lockedSprite = Art("book_locked");
 			data.normalBGSprite = Art("book_bg");
 			data.completedBGSprite = Art("book_bg_completed");
-			data.LimitCount = items.Count;
+			data.LimitCount = i == 0 ? 46 : 6;
 			shop.ShopBookData[i] = data;
 
 			string n = book.ToString();
@@ -314,10 +315,6 @@ public static partial class GameScenes
 		ui.selectedColor = new Color(1f, 0.9f, 0.4f, 1f);
 		ui.LANDADORObjects = new GameObject[0];
 		ui.CurrentSelected = ImageObj(n + "Selected", popup.transform, null, 0, 350, 300, 300);
-		if (n == "Alchemist")
-		{
-			s.wizard.PortaitRenderer = ImageObj("AlchemistPortrait", popup.transform, null, -330, 350, 160, 160);
-		}
 		ui.mirrors = new GenericGameStoreUIMirror[4];
 		for (int i = 0; i < ui.mirrors.Length; i++)
 		{
@@ -335,11 +332,6 @@ public static partial class GameScenes
 		Button buy = ButtonObj("Unlock" + n + "Button", buttons.transform, "button", 100, 0, ui.PurchaseRandomItem);
 		LocLabel(n + "BuyLabel", buy.transform, Game.rowIds.str_buy, 0, 20);
 		Label(n + "Price", buy.transform, price.ToString(), 0, -20);
-		if (n == "Alchemist")
-		{
-			ButtonObj("ShareAlchemistButton", buttons.transform, "share_button", 350, 0, () => s.gameShare.AlchemistShare());
-			s.alchemistButtons = buttons;
-		}
 		CloseButton(popup, popupName);
 		popup.SetActive(false);
 		return popup;
@@ -560,7 +552,7 @@ public static partial class GameScenes
 		ui.SetActive(false);
 		interstitial.background = image;
 		interstitial.webPageBtn = web;
-		interstitial.gameName = "Alchademy";
+		interstitial.gameName = "This Game";
 		interstitial.uiGO = ui;
 		interstitial.tutorialFinishedPlayerPrefsKey = "TUTORIAL";
 		s.crossInterstitial = interstitial;

@@ -16,7 +16,7 @@ public class CloudSaveManagerOG : MonoBehaviour
 {
     public static CloudSaveManagerOG instance;
 
-    public const string CloudKey = "ALCHADEMY_SAVE";
+    public const string CloudKey = "CLOUD_SAVE";
 
     public ChooseSavePopup chooseSavePopup;
     public TransitionManager transitionManager;

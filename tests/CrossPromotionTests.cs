@@ -81,7 +81,7 @@ public class CrossPromotionTests : GameTest
 		Assert.Null(promo.game);
 		CrossPromotionState.SetGames(new[]
 		{
-			new HyperGame { name = "Alchademy", intersitial = Data("game_one_interstitial.png"), androidLink = "https://example.com/alchademy", cross_promotion = 2 },
+			new HyperGame { name = "This Game", intersitial = Data("game_one_interstitial.png"), androidLink = "https://example.com/this-game", cross_promotion = 2 },
 			new HyperGame { name = "Game Two", intersitial = Data("game_two_interstitial.png"), androidLink = "https://example.com/two", cross_promotion = 1 },
 			new HyperGame { name = "Game Three", intersitial = Data("game_three_interstitial.png"), androidLink = "https://example.com/three", cross_promotion = 1 },
 		});
