@@ -14,20 +14,6 @@ public class AdsAndPurchaseTests : GameTest
 	}
 
 	[Fact]
-	public void ARewardedVideoPaysThirtyCoins()
-	{
-		StartAfterTutorial();
-		int coins = Inventory.GetCoinCount();
-		Type("tap FreeCoinsButton", "wait 5");
-		Assert.Equal(new[] { "rewardedVideo" }, IronSource.Shown);
-		Assert.Equal(coins + 30, Inventory.GetCoinCount());
-		Assert.Equal(coins + 30, PlayerPrefs.GetInt("DerpyCounts"));
-		Assert.Contains("CoinsLabel \"" + (coins + 30) + "\"", Screen());
-		Assert.Equal(1f, Time.timeScale);
-		Assert.Empty(EngineHost.exceptions);
-	}
-
-	[Fact]
 	public void NoRewardedVideoLoadedPaysNothing()
 	{
 		StartAfterTutorial();

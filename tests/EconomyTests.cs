@@ -17,6 +17,8 @@ public class EconomyTests : GameTest
 		Type("wait 3");
 		Assert.Equal(30, Inventory.GetCoinCount());
 		Assert.Equal("\"30\"", Shown("CoinsLabel"));
+		Assert.Equal(new[] { "rewardedVideo" }, IronSource.Shown);
+		Assert.Equal(1f, Time.timeScale);
 
 		IronSource.OfferwallCredits = 12;
 		Type("tap ShopButton", "tap OfferwallButton", "focus off", "focus on", "tap CollectGemsButton", "wait 3");
