@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using VoxelBusters.NativePlugins;
 
 /// <summary>
@@ -18,7 +17,6 @@ public static class NotificationMngr
         notification.UserInfo = new Dictionary<string, string> { { "id", id.ToString() } };
 
         NPBinding.NotificationService.ScheduleLocalNotification(notification);
-        Debug.Log("Notification " + id + " at " + date + ": " + message);
     }
 
     public static void CancelNotifications()

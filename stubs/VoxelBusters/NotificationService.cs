@@ -1,8 +1,10 @@
 // Stand-in for the VoxelBusters native plugins SDK, written for this project: local notifications. Nothing
-// is shown; what the game schedules is kept in NotificationService.Scheduled until it is cancelled.
+// is shown; what the game schedules is kept in NotificationService.Scheduled until it is cancelled, and each
+// schedule and cancel is printed to the log.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace VoxelBusters.NativePlugins
 {
@@ -45,12 +47,14 @@ namespace VoxelBusters.NativePlugins
         public string ScheduleLocalNotification(CrossPlatformNotification _notification)
         {
             Scheduled.Add(_notification);
+            Debug.Log("Notification scheduled at " + _notification.FireDate.ToString("yyyy-MM-dd HH:mm:ss") + ": " + _notification.AlertBody);
             lastID++;
             return lastID.ToString();
         }
 
         public void CancelAllLocalNotification()
         {
+            Debug.Log("Notifications cancelled: " + Scheduled.Count);
             Scheduled.Clear();
         }
     }

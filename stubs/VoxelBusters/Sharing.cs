@@ -1,6 +1,7 @@
 // Stand-in for the VoxelBusters native plugins SDK, written for this project: the share sheet. No sheet is
-// shown; each one the game shows is kept in Sharing.Shown and finishes at once with eShareResult.CLOSED,
-// the result the plugin gives when its sheet is dismissed after sharing.
+// shown; each one the game shows is kept in Sharing.Shown, printed to the log (its text and image size) and
+// finishes at once with eShareResult.CLOSED, the result the plugin gives when its sheet is dismissed after
+// sharing.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -36,6 +37,7 @@ namespace VoxelBusters.NativePlugins
         public void ShowView(ShareSheet _shareSheet, SharingCompletion _onCompletion)
         {
             Shown.Add(_shareSheet);
+            Debug.Log("Shared \"" + _shareSheet.Text + "\" with an image of " + _shareSheet.Image.width + " x " + _shareSheet.Image.height);
             if (_onCompletion != null)
             {
                 _onCompletion(eShareResult.CLOSED);
