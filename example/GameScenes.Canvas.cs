@@ -694,6 +694,12 @@ public static partial class GameScenes
 		actions.landadorShareArea = s.shareArea;
 		actions.ShareObjects = new[] { s.shareBG };
 		actions.DisableShareObjects = new[] { s.gameUI };
+
+		// The captures' buttons: in the share area, in its frame (the canvas), in the discovery popup.
+		ButtonObj("TakeRectScreenshotButton", s.shareArea, "share_button", -200, -460, screenshot.TakeRectScreenshot);
+		ButtonObj("NormalShareButton", s.shareArea, "share_button", 200, -460, actions.NormalShare);
+		ButtonObj("TakeScreenshotButton", s.canvas.transform, "share_button", 440, -700, screenshot.TakeScreenshot);
+		AddButton(SpriteObj("ShareLANDADORButton", s.landador.transform, "share_button", 1.5f, -3.2f, 77).gameObject, actions.ShareLANDADOR);
 	}
 
 	/// <summary>The cloud save test buttons (kept across loads, hidden until shown).</summary>

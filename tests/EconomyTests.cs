@@ -96,19 +96,23 @@ public class EconomyTests : GameTest
 	}
 
 	[Fact]
-	public void ScreenTakerHandsTheCaptureOverOnlyAfterTheFrameEnds()
+	public void TheShareAreaButtonsHideTheGameUIUntilTheCaptureIsHandedOverAndShareTheArea()
 	{
-		StartNew();
-		Texture2D area = null, screen = null;
-		ScreenTaker.instance.CaptureRect((RectTransform)Find("ShareArea").transform, t => area = t);
-		ScreenTaker.instance.CaptureScreen(t => screen = t, TextureFormat.RGB24);
-		Assert.Null(area);
-		Assert.Null(screen);
+		StartAfterTutorial();
+		Commands.settleFrames = 0;
+		Type("tap NormalShareButton");
+		Assert.False(Find("GameUI").activeSelf);
+		Assert.True(Find("ShareBG").activeSelf);
 		EngineHost.Frame();
-		Assert.Equal(1080, area.width);
-		Assert.Equal(1080, area.height);
-		Assert.Equal(UnityEngine.Screen.width, screen.width);
-		Assert.Equal(UnityEngine.Screen.height, screen.height);
+		Assert.True(Find("GameUI").activeSelf);
+		Assert.False(Find("ShareBG").activeSelf);
+
+		Type("tap TakeRectScreenshotButton", "wait 2");
+		Assert.Equal(1080, Sharing.Shown[0].Image.width);
+		Assert.Equal(1080, Sharing.Shown[0].Image.height);
+		Assert.True(Find("GameUI").activeSelf);
+		Assert.False(Find("ShareBG").activeSelf);
+		Assert.Empty(EngineHost.exceptions);
 	}
 
 	[Fact]
