@@ -30,6 +30,14 @@ public static class Commands
 			case "tap":
 				Tap(rest, output);
 				break;
+			case "type":
+				if (words.Length < 2)
+				{
+					output.WriteLine("usage: type NAME [TEXT]");
+					return true;
+				}
+				Type(words[1], rest.Substring(words[1].Length).Trim(), output);
+				break;
 			case "drag":
 				int to = rest.IndexOf(" to ", StringComparison.Ordinal);
 				if (to < 0)
@@ -64,7 +72,7 @@ public static class Commands
 				Screen(output);
 				return true;
 			default:
-				output.WriteLine("unknown command: " + words[0] + " (tap, drag, wait, key, focus, screen, quit)");
+				output.WriteLine("unknown command: " + words[0] + " (tap, type, drag, wait, key, focus, screen, quit)");
 				return true;
 		}
 		for (int i = 0; i < settleFrames; i++)
@@ -101,6 +109,20 @@ public static class Commands
 		EngineHost.Frame();
 		EngineHost.Release(at);
 		EngineHost.Frame();
+	}
+
+	/// <summary>Sets an input field's text and ends its edit, as a player's typing and Enter would.</summary>
+	static void Type(string name, string text, TextWriter output)
+	{
+		GameObject go = GameObject.Find(name);
+		InputField field = go != null ? go.GetComponent<InputField>() : null;
+		if (field == null)
+		{
+			output.WriteLine("no active input field " + name);
+			return;
+		}
+		field.text = text;
+		field.onEndEdit.Invoke(field.text);
 	}
 
 	static void Drag(string fromName, string toName, TextWriter output)

@@ -394,6 +394,9 @@ public static partial class GameScenes
 		LocLabel("RestorePurchasesLabel", restore.transform, Game.rowIds.str_restore);
 		Button spell = ButtonObj("PromoCodeButton", popup.transform, "button", 300, -100, () => s.promo.CallPromoTest());
 		LocLabel("PromoCodeLabel", spell.transform, Game.rowIds.str_write_spell);
+		GameObject promoField = UI("PromoCodeField", popup.transform, 300, -20, 300, 80);
+		AddImage(promoField, "input_field");
+		promoField.AddComponent<InputField>().onEndEdit.AddListener(s.promo.CallPromoCode);
 		GameObject achievement = UI("AchievTestButton", popup.transform, 0, -250, 300, 80);
 		AchievTestButton test = achievement.AddComponent<AchievTestButton>();
 		test.bookToUnlock = Books.Book_1;

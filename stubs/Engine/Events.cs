@@ -6,6 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
 
     public abstract class UnityEventBase
@@ -32,5 +33,11 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase<UnityAction>
     {
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
+    }
+
+    [Serializable]
+    public class UnityEvent<T0> : UnityEventBase<UnityAction<T0>>
+    {
+        public void Invoke(T0 arg0) { foreach (var l in listeners.ToArray()) l(arg0); }
     }
 }

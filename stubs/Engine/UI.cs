@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (part: RectTransform, CanvasGroup, UnityEngine.UI's Graphic, Image, Text,
-// Button), written for this project; it draws nothing.
-// The host taps a Button by invoking its onClick.
+// Button, InputField), written for this project; it draws nothing.
+// The host taps a Button by invoking its onClick, and types into an InputField by setting its text and invoking
+// its onEndEdit.
 using UnityEngine.Events;
 
 namespace UnityEngine
@@ -49,5 +50,12 @@ namespace UnityEngine.UI
     {
         public class ButtonClickedEvent : UnityEvent { }
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+    }
+
+    public class InputField : Selectable
+    {
+        public class SubmitEvent : UnityEvent<string> { }
+        public string text { get; set; } = "";
+        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
     }
 }
