@@ -397,6 +397,7 @@ public static partial class GameScenes
 		GameObject promoField = UI("PromoCodeField", popup.transform, 300, -20, 300, 80);
 		AddImage(promoField, "input_field");
 		promoField.AddComponent<InputField>().onEndEdit.AddListener(s.promo.CallPromoCode);
+		s.canvasManager.promoLabel = Label("PromoCodeReply", popup.transform, string.Empty, 300, -180);
 		GameObject achievement = UI("AchievTestButton", popup.transform, 0, -250, 300, 80);
 		AchievTestButton test = achievement.AddComponent<AchievTestButton>();
 		test.bookToUnlock = Books.Book_1;

@@ -5,7 +5,8 @@ using TMPro;
 
 /// <summary>
 /// Sits on the object named "Canvas": wallet counters, menu buttons, the shop, the cloud consent
-/// dialog and the yes / no question box (also used by Escape to ask before quitting).
+/// dialog and the yes / no question box (also used by Escape to ask before quitting); pays a claimed promo
+/// code and shows a refused one's text.
 /// </summary>
 public class CanvasManager : MonoBehaviour
 {
@@ -45,12 +46,16 @@ public class CanvasManager : MonoBehaviour
 	public TextMeshProUGUI questionLabel;
 	private Action questionYes;
 
+	public TextMeshProUGUI promoLabel;
+
 	void Awake()
 	{
 		_instance = this;
 		isBlockedEscapeKey = false;
 		Inventory.CoinCountChanged += DrawCoins;
 		Inventory.GemCountChanged += DrawGems;
+		MivoMex.SuccesfullPromoEvent += PayPromo;
+		MivoMex.FailedPromoEvent += ShowPromoFailure;
 	}
 
 	void Start()
@@ -65,6 +70,8 @@ public class CanvasManager : MonoBehaviour
 	{
 		Inventory.CoinCountChanged -= DrawCoins;
 		Inventory.GemCountChanged -= DrawGems;
+		MivoMex.SuccesfullPromoEvent -= PayPromo;
+		MivoMex.FailedPromoEvent -= ShowPromoFailure;
 		if (_instance == this)
 		{
 			_instance = null;
@@ -87,6 +94,29 @@ public class CanvasManager : MonoBehaviour
 	void DrawGems(int count)
 	{
 		gemsLabel.text = count.ToString();
+	}
+
+	/// <summary>
+	/// Each coins or gems bundle of the reply flies from the promo label to its counter, which credits it.
+	/// </summary>
+	void PayPromo(NetReward reward)
+	{
+		foreach (NetRewardBundle bundle in reward.bundles)
+		{
+			if (bundle.reward_type == "coins")
+			{
+				ParticleController.SpawnCoinAtPosition(promoLabel.transform.position, bundle.quantity);
+			}
+			else if (bundle.reward_type == "gems")
+			{
+				ParticleController.SpawnGemAtPosition(promoLabel.transform.position, bundle.quantity);
+			}
+		}
+	}
+
+	void ShowPromoFailure(string response)
+	{
+		promoLabel.text = response;
 	}
 
 	/// <summary>

@@ -70,41 +70,29 @@ public class ServicesTests : GameTest
 	}
 
 	[Fact]
-	public void APromoCodeIsClaimedOnceAndAnUnknownCodeFails()
+	public void APromoCodeWrittenInSettingsPaysItsBundlesAndARefusedOneShowsTheFailure()
 	{
 		string url = PromoServer.Start();
 		try
 		{
-			StartNew();
+			StartAfterTutorial();
 			Get<MivoMex>().URL = url;
-			NetReward reward = null;
-			string failure = null;
-			MivoMex.SuccesfullPromoEvent += r => reward = r;
-			MivoMex.FailedPromoEvent += f => failure = f;
+			int coins = Inventory.GetCoinCount();
+			int gems = Inventory.GetGemCount();
 
-			Type(TutorialLines);
-			Type("tap SettingsButton", "tap PromoCodeButton", "wait 1");
-			Assert.Null(failure);
-			Assert.Equal("ssl", reward.slug);
-			Assert.Equal("claimed", reward.status);
-			Assert.Equal("coins", Assert.Single(reward.bundles).reward_type);
-			Assert.Equal(1, reward.bundles[0].quantity);
+			Type("tap SettingsButton", "type PromoCodeField Gem Box", "wait 3");
+			Assert.Equal("\"" + (gems + 20) + "\"", Shown("GemsLabel"));
+			Assert.Equal("\"" + (coins + 100) + "\"", Shown("CoinsLabel"));
 
-			reward = null;
-			Type("tap PromoCodeButton", "wait 1");
-			Assert.Null(reward);
-			Assert.NotNull(failure);
+			Type("type PromoCodeField", "wait 1");
+			Assert.Equal("\"\"", Shown("PromoCodeReply"));
 
-			failure = null;
-			MivoMex.instance.CallPromoCode("No Such Code");
-			Type("wait 1");
-			Assert.Null(reward);
-			Assert.NotNull(failure);
+			Type("tap PromoCodeButton", "wait 3");
+			Assert.Equal("\"" + (coins + 101) + "\"", Shown("CoinsLabel"));
 
-			MivoMex.instance.CallPromoCode("Gem Box");
-			Type("wait 1");
-			Assert.Equal(new[] { "gems", "coins" }, reward.bundles.Select(b => b.reward_type));
-			Assert.Equal(new[] { 20, 100 }, reward.bundles.Select(b => b.quantity));
+			Type("tap PromoCodeButton", "wait 3");
+			Assert.Equal("\"" + (coins + 101) + "\"", Shown("CoinsLabel"));
+			Assert.Equal("\"(=u.u=)\"", Shown("PromoCodeReply"));
 			Assert.Empty(EngineHost.exceptions);
 		}
 		finally
