@@ -33,14 +33,11 @@ namespace VoxelBusters.NativePlugins
         /// <summary>Host-readable: the notifications scheduled and not cancelled, in scheduling order.</summary>
         public static List<CrossPlatformNotification> Scheduled = new List<CrossPlatformNotification>();
 
-        /// <summary>Host-readable: the types the game asked permission for (None until it asks).</summary>
-        public static NotificationType RegisteredTypes = NotificationType.None;
-
         private static int lastID;
 
+        /// <summary>Permission is always granted here.</summary>
         public void RegisterNotificationTypes(NotificationType _notificationTypes)
         {
-            RegisteredTypes = _notificationTypes;
         }
 
         /// <summary>Keeps the notification and returns the identifier the plugin gives it.</summary>
