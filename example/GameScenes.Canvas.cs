@@ -373,8 +373,10 @@ public static partial class GameScenes
 		LocLabel("LanguageTitle", popup.transform, Game.rowIds.str_language, 0, 480);
 		for (int i = 0; i < LanguageNames.Length; i++)
 		{
-			int id = i;
-			ButtonObj("Language_" + LanguageNames[i], popup.transform, "flag_" + LanguageNames[i], -375 + 150 * i, 400, () => SetLanguage(id));
+			Button flag = ButtonObj("Language_" + LanguageNames[i], popup.transform, "flag_" + LanguageNames[i], -375 + 150 * i, 400);
+			LanguageButton language = flag.gameObject.AddComponent<LanguageButton>();
+			language.languageID = i;
+			flag.onClick.AddListener(language.OnTap);
 		}
 		LocLabel("AudioTitle", popup.transform, Game.rowIds.str_audio, 0, 280);
 		ButtonObj("MuteButton", popup.transform, "sound_off", -300, 200, s.sound.MuteSound);
@@ -401,22 +403,6 @@ public static partial class GameScenes
 		CloseButton(popup, "Settings");
 		popup.SetActive(false);
 		return popup;
-	}
-
-	/// <summary>
-	/// A language button: the new language, then every shown localized label reads its text again.
-	/// </summary>
-	static void SetLanguage(int id)
-	{
-		LanguageWizard.setCurrentLangaugeByID(id);
-		foreach (LocalizedGameText text in localizedTexts)
-		{
-			if (text != null && text.enabled)
-			{
-				text.enabled = false;
-				text.enabled = true;
-			}
-		}
 	}
 
 	static GameObject BuildLog(Parts s, Transform canvas)

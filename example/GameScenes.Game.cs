@@ -51,7 +51,6 @@ public static partial class GameScenes
 
 	static void BuildGame()
 	{
-		localizedTexts.Clear();
 		Parts s = new Parts();
 
 		// The canvas and the tutorial come first (see the top of this file); the rest of the canvas is

@@ -4,7 +4,6 @@
 // TransitionManager fades in, loads 1 additively, fades out and unloads 2. The build starts there; to reload
 // the game, the game scene's TransitionManager.LoadTransitionScene loads 2 and unloads 1.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Google2u;
@@ -154,9 +153,6 @@ public static partial class GameScenes
 		return label;
 	}
 
-	/// <summary>Every localized label of the game scene, refreshed when the language changes.</summary>
-	static readonly List<LocalizedGameText> localizedTexts = new List<LocalizedGameText>();
-
 	/// <summary>A UI label whose text comes from the Game table in the current language.</summary>
 	static TextMeshProUGUI LocLabel(string name, Transform parent, Game.rowIds id, float x = 0, float y = 0, bool outline = false)
 	{
@@ -165,7 +161,6 @@ public static partial class GameScenes
 		loc.Ulabel = label;
 		loc.ids = id;
 		loc.hasOutline = outline;
-		localizedTexts.Add(loc);
 		return label;
 	}
 
@@ -175,7 +170,6 @@ public static partial class GameScenes
 		LocalizedGameText loc = label.gameObject.AddComponent<LocalizedGameText>();
 		loc.label = label;
 		loc.ids = id;
-		localizedTexts.Add(loc);
 		return label;
 	}
 

@@ -35,6 +35,12 @@ public class LanguageTests : GameTest
 		Assert.Equal("CHTrad", Label("SettingsPopupTitle").font.name);
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "focus off");
 		Assert.Equal("別忘了看你攪拌的結果，奇蹟等著你哦！", VoxelBusters.NativePlugins.NotificationService.Scheduled[1].AlertBody);
+
+		PlayerPrefs.SetInt("CURRENT_LANGUAGE", 9);
+		PlayerPrefs.Save();
+		Restart();
+		Type("tap SettingsButton");
+		Assert.Equal("Settings", Label("SettingsPopupTitle").text);
 		Assert.Empty(EngineHost.exceptions);
 	}
 

@@ -39,6 +39,14 @@ namespace UnityEngine
         }
         public static void DontDestroyOnLoad(Object target) => EngineHost.KeepOnLoad(target);
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            var list = new List<T>();
+            foreach (var go in EngineHost.objects)
+                if (go._transform._parent == null) list.AddRange(go.GetComponentsInChildren<T>(false));
+            return list.ToArray();
+        }
+
         public static T Instantiate<T>(T original, Transform parent) where T : Object => Instantiate(original, parent, false);
         public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object
             => (T)EngineHost.Clone(original, parent, instantiateInWorldSpace);
