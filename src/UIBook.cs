@@ -43,6 +43,7 @@ public class UIBook : MonoBehaviour
 		Completed = count >= data.LimitCount;
 
 		nameLabel.text = data.Name;
+		nameLabel.font = LanguageWizard.GetCurrentFont();
 		countLabel.text = count + "/" + data.LimitCount;
 
 		if (isOwned)

@@ -22,8 +22,11 @@ public class LanguageTests : GameTest
 		Assert.Equal("Cyr", Label("SettingsPopupTitle").font.name);
 		Assert.Equal("Cyr2", Label("SettingsPopupTitle").fontMaterial.name);
 		Assert.Equal("Cyr", Label("NotificationsLabel").font.name);
+		Type("tap SettingsClose", "tap BooksButton");
+		Assert.Equal("Изобилие", Label("Book_1Name").text);
+		Assert.Equal("Cyr", Label("Book_1Name").font.name);
 
-		Type("tap Language_Spanish");
+		Type("tap BookShopClose", "tap SettingsButton", "tap Language_Spanish");
 		Assert.Equal("Ajustes", Label("SettingsPopupTitle").text);
 		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
 
