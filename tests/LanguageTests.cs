@@ -22,8 +22,11 @@ public class LanguageTests : GameTest
 		Assert.Equal("Cyr", Label("SettingsPopupTitle").font.name);
 		Assert.Equal("Cyr2", Label("SettingsPopupTitle").fontMaterial.name);
 		Assert.Equal("Cyr", Label("NotificationsLabel").font.name);
+		Type("tap SettingsClose", "tap BooksButton");
+		Assert.Equal("Изобилие", Label("Book_1Name").text);
+		Assert.Equal("Cyr", Label("Book_1Name").font.name);
 
-		Type("tap Language_Spanish");
+		Type("tap BookShopClose", "tap SettingsButton", "tap Language_Spanish");
 		Assert.Equal("Ajustes", Label("SettingsPopupTitle").text);
 		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
 
@@ -35,6 +38,12 @@ public class LanguageTests : GameTest
 		Assert.Equal("CHTrad", Label("SettingsPopupTitle").font.name);
 		Type("tap Ingredient_0", "tap Ingredient_2", "tap MixButton", "focus off");
 		Assert.Equal("別忘了看你攪拌的結果，奇蹟等著你哦！", VoxelBusters.NativePlugins.NotificationService.Scheduled[1].AlertBody);
+
+		PlayerPrefs.SetInt("CURRENT_LANGUAGE", 9);
+		PlayerPrefs.Save();
+		Restart();
+		Type("tap SettingsButton");
+		Assert.Equal("Settings", Label("SettingsPopupTitle").text);
 		Assert.Empty(EngineHost.exceptions);
 	}
 
