@@ -164,15 +164,6 @@ public static partial class GameScenes
 		return label;
 	}
 
-	static TextMeshPro LocWorldLabel(string name, Transform parent, Game.rowIds id, float x = 0, float y = 0)
-	{
-		TextMeshPro label = WorldLabel(name, parent, string.Empty, x, y);
-		LocalizedGameText loc = label.gameObject.AddComponent<LocalizedGameText>();
-		loc.label = label;
-		loc.ids = id;
-		return label;
-	}
-
 	static BoxCollider2D AddBox(GameObject go, float w, float h)
 	{
 		BoxCollider2D box = go.AddComponent<BoxCollider2D>();
