@@ -1,5 +1,5 @@
 // The start: PlayerPrefs from a file (so a second run resumes), the promo-code server stand-in and the local
-// games list, the scenes of the build, then one command a line from stdin (see Commands).
+// games list, the offerwall's credits, the scenes of the build, then one command a line from stdin (see Commands).
 using System;
 using PromoServerStandIn;
 using UnityEngine;
@@ -20,6 +20,7 @@ public static class Program
 		CloudServices.FilePath = prefs + ".cloud";
 
 		GameScenes.promoURL = PromoServer.Start();
+		int.TryParse(Environment.GetEnvironmentVariable("ALCHEMY_OFFERWALL_CREDITS"), out IronSource.OfferwallCredits);
 		GameScenes.Register();
 		GameScenes.Start();
 

@@ -114,12 +114,9 @@ public class IronSourceConfig
 {
     public static IronSourceConfig Instance { get; } = new IronSourceConfig();
 
-    /// <summary>Host-readable: whether the game asked for client-side reward callbacks.</summary>
-    public bool ClientSideCallbacks { get; private set; }
-
     public void setClientSideCallbacks(bool status)
     {
-        ClientSideCallbacks = status;
+        // The stand-in has no server: every reward is already a client-side callback.
     }
 }
 
