@@ -105,7 +105,8 @@ public class AdsAndPurchaseTests : GameTest
 	{
 		StartAfterTutorial();
 		Type("tap GetGemsButton");
-		Assert.Contains("ProductPrice0 \"$0.99\"", Screen());
+		Assert.Equal("\"$1.99\"", Shown("ProductPrice0"));
+		Assert.Equal("\"$4.99\"", Shown("ProductPrice2"));
 		Product paid = null, failed = null;
 		ZenmeNoManager.successCall += p => paid = p;
 		ZenmeNoManager.failCall += p => failed = p;

@@ -1,11 +1,14 @@
 // Stand-in for the Unity engine (part: UnityEngine.Purchasing, the Unity IAP billing service), written for this
 // project; it draws nothing.
-// A billing service that initializes with the products it is given and their prices, and answers every purchase
+// A billing service that initializes with the products it is given, priced as its console lists them in
+// data/store_prices.json beside the program (a product not listed there is not sold), and answers every purchase
 // unpaid (OnPurchaseFailed, PaymentDeclined) unless a test sets StandardPurchasingModule.TestPays. Answers come
 // on the next frame, as a store's do.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using UnityEngine.Purchasing.Extension;
 
 namespace UnityEngine.Purchasing.Extension
@@ -81,8 +84,6 @@ namespace UnityEngine.Purchasing
     public class StandardPurchasingModule : IPurchasingModule
     {
         public static bool TestPays;   // test-only: purchases are paid (ProcessPurchase) instead of declined
-        public static readonly Dictionary<string, string> Prices = new Dictionary<string, string>(); // store console prices by product id
-        public const string DefaultPrice = "$0.99";
 
         static readonly StandardPurchasingModule instance = new StandardPurchasingModule();
         public static StandardPurchasingModule Instance() => instance;
@@ -90,13 +91,12 @@ namespace UnityEngine.Purchasing
 
     public class ConfigurationBuilder
     {
-        internal readonly List<(ProductDefinition def, string price)> products = new List<(ProductDefinition, string)>();
+        internal readonly List<ProductDefinition> products = new List<ProductDefinition>();
         public static ConfigurationBuilder Instance(IPurchasingModule first, params IPurchasingModule[] rest) => new ConfigurationBuilder();
 
-        public ConfigurationBuilder AddProduct(string id, ProductType type) => AddProduct(id, type, null);
-        public ConfigurationBuilder AddProduct(string id, ProductType type, string localizedPriceString)
+        public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add((new ProductDefinition(id), localizedPriceString));
+            products.Add(new ProductDefinition(id));
             return this;
         }
 
@@ -107,11 +107,9 @@ namespace UnityEngine.Purchasing
     {
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
-            var products = builder.products.Select(p =>
-            {
-                string price = p.price ?? (StandardPurchasingModule.Prices.TryGetValue(p.def.id, out var s) ? s : StandardPurchasingModule.DefaultPrice);
-                return new Product(p.def, new ProductMetadata(price));
-            }).ToArray();
+            var prices = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "store_prices.json")));
+            var products = builder.products.Where(d => prices.ContainsKey(d.id))
+                .Select(d => new Product(d, new ProductMetadata(prices[d.id]))).ToArray();
             var store = new Store(listener, new ProductCollection(products));
             EngineHost.Post(() =>
             {
@@ -125,7 +123,6 @@ namespace UnityEngine.Purchasing
     {
         readonly IStoreListener listener;
         public ProductCollection products { get; }
-        public string publicKey { get; private set; }
 
         public Store(IStoreListener listener, ProductCollection products) { this.listener = listener; this.products = products; }
 
@@ -141,6 +138,6 @@ namespace UnityEngine.Purchasing
 
         public T GetExtension<T>() where T : IStoreExtension => (T)(object)this;
         public void RestoreTransactions(Action<bool> callback) => EngineHost.Post(() => callback(false));   // nothing to restore
-        public void SetPublicKey(string key) => publicKey = key;
+        public void SetPublicKey(string key) { }   // no receipt is checked, so the key is not needed
     }
 }
