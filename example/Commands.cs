@@ -82,13 +82,12 @@ public static class Commands
 			output.WriteLine("no active object " + name);
 			return;
 		}
-		Button button = go.GetComponent<Button>();
-		if (button != null && button.enabled && button.interactable)
+		if (ClickedDirectly(go))
 		{
 			// As the engine does, an exception in a listener is logged and the game goes on.
 			try
 			{
-				button.onClick.Invoke();
+				go.GetComponent<Button>().onClick.Invoke();
 			}
 			catch (Exception e)
 			{
@@ -208,13 +207,19 @@ public static class Commands
 		{
 			return false;
 		}
-		Button button = go.GetComponent<Button>();
-		if (button != null && button.enabled && button.interactable)
+		if (ClickedDirectly(go))
 		{
 			return true;
 		}
 		BoxCollider2D box = go.GetComponent<BoxCollider2D>();
 		return box != null && box.enabled;
+	}
+
+	/// <summary>An interactable Button of the UI; one on a collider is clicked through the collider (the engine's raycast).</summary>
+	static bool ClickedDirectly(GameObject go)
+	{
+		Button button = go.GetComponent<Button>();
+		return button != null && button.enabled && button.interactable && go.GetComponent<Collider2D>() == null;
 	}
 
 	/// <summary>A sprite by its asset name; one made at run time (a downloaded image) has none.</summary>

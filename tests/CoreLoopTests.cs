@@ -268,6 +268,8 @@ public class CoreLoopTests : GameTest
 		Type("tap GoldenIngredient", "wait 2");
 		Assert.Equal(1, Inventory.GetCoinCount());
 		Assert.Equal("\"1\"", Shown("CoinsLabel"));
+		Type("wait 12", "tap GoldenIngredient", "wait 2");
+		Assert.Equal(1, Inventory.GetCoinCount());
 		Assert.Empty(EngineHost.exceptions);
 	}
 }

@@ -68,6 +68,7 @@ namespace UnityEngine
                 Resume(c => c.wait is WaitForFixedUpdate);
                 inFixed = false;
             }
+            ClickThroughColliders();
             Broadcast("Update");
             Resume(ReadyAfterUpdate);
             RunTimedEvents();
@@ -96,6 +97,21 @@ namespace UnityEngine
             var list = behaviours.Where(b => !b.destroyed && b.enabledState).ToList();
             foreach (var b in list) if (!b.destroyed) CallMessage(b, "OnApplicationFocus", focused);
             foreach (var b in list) if (!b.destroyed) CallMessage(b, "OnApplicationPause", !focused);
+        }
+
+        // ---- the event system's 2D raycaster ----
+
+        static GameObject pressedObject;
+
+        // A press and release on the same enabled collider clicks a Button on the collider's object.
+        static void ClickThroughColliders()
+        {
+            if (!Input.down && !Input.up) return;
+            var hit = Physics2D.OverlapCircleAll(Input.mousePos, 0, ~0).FirstOrDefault()?.gameObject;
+            if (Input.down) pressedObject = hit;
+            if (!Input.up || hit == null || hit != pressedObject) return;
+            var button = hit.GetComponent<UI.Button>();
+            if (button != null && button.enabled && button.interactable) Guard(button.onClick.Invoke);
         }
 
         // ---- objects and activation ----

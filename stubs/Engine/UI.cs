@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (part: RectTransform, CanvasGroup, UnityEngine.UI's Graphic, Image, Text,
 // Button), written for this project; it draws nothing.
-// The host taps a Button by invoking its onClick.
+// The host taps a Button of the UI by invoking its onClick; the player loop clicks one on a collider (EngineHost).
 using UnityEngine.Events;
 
 namespace UnityEngine
