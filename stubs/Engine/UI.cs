@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (part: RectTransform, CanvasGroup, UnityEngine.UI's Graphic, Image, Text,
 // Button, InputField), written for this project; it draws nothing.
-// The host taps a Button by invoking its onClick, and types into an InputField by setting its text and invoking
-// its onEndEdit.
+// The host taps a Button of the UI by invoking its onClick (the player loop clicks one on a collider, EngineHost),
+// and types into an InputField by setting its text and invoking its onEndEdit.
 using UnityEngine.Events;
 
 namespace UnityEngine
