@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (part: audio), written for this project; it draws nothing.
 // Nothing is heard: sources keep their clip, volume, loop and playing state, and every clip played is
-// recorded in EngineHost.playedClips.
+// recorded in EngineHost.playedClips and printed to the log with the volume it is heard at (the source's
+// volume once the frame's scripts have set it).
 using System;
 
 namespace UnityEngine
@@ -47,7 +48,7 @@ namespace UnityEngine
             if (!isActiveAndEnabled || clip == null) return;
             playing = true;
             startedAt = EngineHost.time;
-            EngineHost.playedClips.Add(clip.name);
+            Played(clip, 1f);
         }
 
         public void Stop() { playing = false; oneShotEnd = -1; }
@@ -57,7 +58,14 @@ namespace UnityEngine
         {
             if (!isActiveAndEnabled || clip == null) return;
             oneShotEnd = Math.Max(oneShotEnd, EngineHost.time + clip.length);
+            Played(clip, volumeScale);
+        }
+
+        void Played(AudioClip clip, float volumeScale)
+        {
             EngineHost.playedClips.Add(clip.name);
+            EngineHost.Post(() => EngineHost.log.WriteLine("Audio: " + clip.name + " at volume "
+                + (volume * volumeScale).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         internal override void OnEnabled()
