@@ -85,6 +85,9 @@ public static partial class GameScenes
 		tap.interactable = false;
 		tap.onClick.AddListener(() => tap.interactable = false);
 		tap.onClick.AddListener(activator.CallGatherIngrediendt);
+		tap.onClick.AddListener(s.dialogues.FadeBubble);
+		tap.onClick.AddListener(s.sound.EnableBGMusic);
+		tap.onClick.AddListener(s.sound.DisableCookMusic);
 
 		// The clip's events: the reveal, then what the clip shows after it.
 		GenericEventCaller shown = root.AddComponent<GenericEventCaller>();
@@ -171,6 +174,10 @@ public static partial class GameScenes
 		Button moreGames = ButtonObj("MoreGamesButton", s.menuUI.transform, "menu_more_games", 420, 0);
 		menuButtons.Add(moreGames);
 		cm.menuButtons = menuButtons.ToArray();
+		foreach (Button button in menuButtons)
+		{
+			button.onClick.AddListener(() => s.sound.PlayTap(0));
+		}
 		// The cross promotion's games show once the tutorial is over.
 		DisableOnKey onTutorialDone = s.menuUI.AddComponent<DisableOnKey>();
 		onTutorialDone.Key = "TUTORIAL";
@@ -328,8 +335,8 @@ public static partial class GameScenes
 			ui.mirrors[i] = m;
 		}
 		GameObject buttons = UI(n + "Buttons", popup.transform, 0, -300, 1000, 200);
-		ButtonObj(n + "Prev", buttons.transform, "arrow_left", -400, 150, ui.PreviousPage);
-		ButtonObj(n + "Next", buttons.transform, "arrow_right", 400, 150, ui.NextPage);
+		ButtonObj(n + "Prev", buttons.transform, "arrow_left", -400, 150, ui.PreviousPage, s.sound.PlayRandomPage);
+		ButtonObj(n + "Next", buttons.transform, "arrow_right", 400, 150, ui.NextPage, s.sound.PlayRandomPage);
 		ButtonObj(n + "Random", buttons.transform, "button", -250, 0, ui.SetRandomSkin);
 		LocLabel(n + "RandomLabel", buttons.transform.GetChild(buttons.transform.childCount - 1), Game.rowIds.str_random);
 		Button buy = ButtonObj("Unlock" + n + "Button", buttons.transform, "button", 100, 0, ui.PurchaseRandomItem);
@@ -379,8 +386,9 @@ public static partial class GameScenes
 		LocLabel("AudioTitle", popup.transform, Game.rowIds.str_audio, 0, 280);
 		ButtonObj("MuteButton", popup.transform, "sound_off", -300, 200, s.sound.MuteSound);
 		ButtonObj("UnmuteButton", popup.transform, "sound_on", -100, 200, s.sound.UnMuteSound);
-		ButtonObj("VolumeDown", popup.transform, "volume_down", 100, 200, () => SoundManager.VolumeLimit = Mathf.Clamp01(SoundManager.VolumeLimit - 0.1f));
-		ButtonObj("VolumeUp", popup.transform, "volume_up", 300, 200, () => SoundManager.VolumeLimit = Mathf.Clamp01(SoundManager.VolumeLimit + 0.1f));
+		// The music slider at its two ends: a value, then its release saves it.
+		ButtonObj("VolumeDown", popup.transform, "volume_down", 100, 200, () => s.sound.SetNewMusicVolume(0.3f), s.sound.SaveNewMusicVolume);
+		ButtonObj("VolumeUp", popup.transform, "volume_up", 300, 200, () => s.sound.SetNewMusicVolume(1f), s.sound.SaveNewMusicVolume);
 
 		GameObject notificationsGO = UI("NotificationsButton", popup.transform, 0, 60, 400, 80);
 		AddImage(notificationsGO, "toggle");

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Google2u;
 using RensaVia.CrossPromotion;
 using UnityEngine;
+using UnityEngine.Events;
 using ZenmeNo;
 
 public static partial class GameScenes
@@ -47,6 +48,7 @@ public static partial class GameScenes
 		public GameObject fader;
 		public CanvasGroup canvasGroup;
 		public Camera shareCamera;
+		public CharacterDialogues dialogues;
 	}
 
 	static void BuildGame()
@@ -240,6 +242,11 @@ public static partial class GameScenes
 		AddBox(potGO, 2.4f, 1.6f);
 		Animation potAnimation = potGO.AddComponent<Animation>();
 		ScaleTweenV2 potTween = potGO.AddComponent<ScaleTweenV2>();
+		// The cooking clip's bubble pops.
+		GenericEventCaller pops = potGO.AddComponent<GenericEventCaller>();
+		pops.callEvents = new UnityEvent();
+		pops.callEvents.AddListener(s.sound.PlayRandomPop);
+		potAnimation.AddEvent("Entry", 0.5f, "CallLinkedEvents");
 
 		// The cauldron's look (the cauldron store's skin).
 		s.cauldronSkin = potGO.AddComponent<GenericSkinManager>();
@@ -322,6 +329,11 @@ public static partial class GameScenes
 		wizard.HandRenderer = s.alchemistHands;
 		AlchemistMood mood = alchemist.AddComponent<AlchemistMood>();
 		mood.mAnimator = animator;
+		// The idle clip's laugh.
+		GenericEventCaller laugh = alchemist.AddComponent<GenericEventCaller>();
+		laugh.callEvents = new UnityEvent();
+		laugh.callEvents.AddListener(() => s.sound.PlayLaugh(1));
+		animator.AddEvent("Entry", 2f, "CallLinkedEvents");
 
 		// The speech bubble, shown by a tap while the pot cooks.
 		GameObject bubble = Go("SpeechBubble", alchemist.transform, -0.9f, 1.6f);
@@ -330,6 +342,7 @@ public static partial class GameScenes
 		dialogues.sRenderer = bubbleRenderer;
 		dialogues.label = WorldLabel("SpeechText", bubble.transform, string.Empty);
 		bubble.SetActive(false);
+		s.dialogues = dialogues;
 
 		// A tap speeds the alchemist up and, while cooking, makes it talk.
 		AddButton(alchemist, mood.OnTap, dialogues.EnableBubble);

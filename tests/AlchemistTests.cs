@@ -67,6 +67,9 @@ public class AlchemistTests : GameTest
 		Assert.True(Find("SpeechBubble").activeInHierarchy);
 		Assert.All(said, line => Assert.True(general.Contains(line) || own.Contains(line), line));
 		Assert.Contains(said, line => own.Contains(line));
+
+		Type("wait 11", "tap Pot", "tap LANDADOR", "wait 3");
+		Assert.False(Find("SpeechBubble").activeInHierarchy);
 		Assert.Empty(EngineHost.exceptions);
 	}
 
@@ -96,20 +99,27 @@ public class AlchemistTests : GameTest
 		Assert.Equal("BGM_Loop", sound.MusicSource.clip.name);
 		Assert.True(sound.MusicSource.isPlaying);
 		Assert.Contains("SFX_Item Cauldron1", EngineHost.playedClips);
+		Assert.Contains("SFX_Giggle2", EngineHost.playedClips);
 
 		StartCooking();
+		Assert.Contains(EngineHost.playedClips, clip => clip.StartsWith("SFX_Pop"));
 		Assert.Equal("BGM_Cooking", sound.MusicSource2.clip.name);
 		Assert.True(sound.MusicSource2.isPlaying);
 		Type("wait 8");
 		Assert.Equal(0.7f, sound.MusicSource2.volume);
 
 		Type("tap SettingsButton", "tap VolumeDown");
-		Assert.Equal(0.6f, PlayerPrefs.GetFloat("MUSIC_LEVEL"), 3);
-		Assert.Equal(0.36f, sound.MusicSource.volume, 3);
+		Assert.Contains("SFX_Tap1", EngineHost.playedClips);
+		Assert.Equal(0.3f, PlayerPrefs.GetFloat("MUSIC_LEVEL"), 3);
+		Assert.Equal(0.18f, sound.MusicSource.volume, 3);
+		Type("tap VolumeUp");
+		Assert.Equal(1f, PlayerPrefs.GetFloat("MUSIC_LEVEL"), 3);
 		Type("tap MuteButton", "tap SettingsClose");
 		EngineHost.playedClips.Clear();
 		Type("wait 4", "tap Pot", "tap LANDADOR", "wait 3", "tap Ingredient_0");
 		Assert.DoesNotContain(EngineHost.playedClips, clip => clip.StartsWith("SFX_Item") || clip.StartsWith("SFX_New"));
+		Assert.Equal(0.6f, sound.MusicSource.volume, 3);
+		Assert.Equal(0f, sound.MusicSource2.volume);
 
 		Restart();
 		Assert.True(SoundManager.instance.Muted);

@@ -98,6 +98,7 @@ public class ShopTests : GameTest
 		Assert.Equal("[cauldron8]", Shown("CauldronMirror0"));
 		Type("tap CauldronNext", "tap CauldronNext");
 		Assert.Equal("[cauldron4]", Shown("CauldronMirror0"));
+		Assert.Contains(EngineHost.playedClips, clip => clip.StartsWith("SFX_Page"));
 
 		Type("tap CauldronMirror0");
 		Assert.Equal("[cauldron0]", Shown("Pot"));
