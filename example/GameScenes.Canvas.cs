@@ -193,6 +193,7 @@ public static partial class GameScenes
 
 		s.bookShopPopup = BuildBookShop(s, canvas);
 		books.onClick.AddListener(Show(s.bookShopPopup));
+		books.onClick.AddListener(Hide(s.menuUI));
 		DrawCurrentBookSymbol symbol = bookSymbol.gameObject.AddComponent<DrawCurrentBookSymbol>();
 		symbol.bookData = s.bookShop;
 
@@ -257,9 +258,9 @@ public static partial class GameScenes
 		return popup;
 	}
 
-	static void CloseButton(GameObject popup, string name)
+	static Button CloseButton(GameObject popup, string name)
 	{
-		ButtonObj(name + "Close", popup.transform, "close", 440, 640, Hide(popup));
+		return ButtonObj(name + "Close", popup.transform, "close", 440, 640, Hide(popup));
 	}
 
 	static GameObject BuildBookShop(Parts s, Transform canvas)
@@ -300,7 +301,7 @@ public static partial class GameScenes
 			AddButton(button, ui.OnTap);
 			shop.bookButtons[i] = ui;
 		}
-		CloseButton(popup, "BookShop");
+		CloseButton(popup, "BookShop").onClick.AddListener(Show(s.menuUI));
 		popup.SetActive(false);
 		return popup;
 	}
@@ -406,6 +407,7 @@ public static partial class GameScenes
 		AchievTestButton test = achievement.AddComponent<AchievTestButton>();
 		test.bookToUnlock = Books.Book_1;
 		AddButton(achievement, test.OnTap);
+		s.testButtons = ButtonObj("TestButtonsButton", popup.transform, "button", 300, -250);
 		CloseButton(popup, "Settings");
 		popup.SetActive(false);
 		return popup;
@@ -622,11 +624,12 @@ public static partial class GameScenes
 		CallAnimation shake = bell.AddComponent<CallAnimation>();
 		shake.mAnimator = s.hourGlass.GetComponent<Animator>();
 		bell.AddComponent<Animator>().AddEvent("Entry", 0f, "RunAnimation");
+		s.hourGlass.GetComponent<Button>().onClick.AddListener(shake.DisableAnimation);
 		tm.FirstTrashTutorial = TutorialPopup(s, root, "FirstTrashTutorial", Game.rowIds.Tutorial_14, s.canvasManager.EnableMenuInteractions);
 		tm.SecondTrashTutorial = TutorialPopup(s, root, "SecondTrashTutorial", Game.rowIds.Tutorial_15, s.canvasManager.EnableMenuInteractions);
 		tm.ThirdTrashTutorial = TutorialPopup(s, root, "ThirdTrashTutorial", Game.rowIds.tutorial_tips_tricks);
 		tm.CreationTutorial = TutorialPopup(s, root, "CreationTutorial", Game.rowIds.Tutorial_17);
-		tm.BookComplete = TutorialPopup(s, root, "BookComplete", Game.rowIds.Tutorial_18, Show(s.bookShopPopup));
+		tm.BookComplete = TutorialPopup(s, root, "BookComplete", Game.rowIds.Tutorial_18, Show(s.bookShopPopup), Hide(s.menuUI));
 	}
 
 	/// <summary>A one-off tutorial popup: its text and an OK button that closes it (and does what it says).</summary>
@@ -711,5 +714,6 @@ public static partial class GameScenes
 		TestCanvas test = testCanvas.AddComponent<TestCanvas>();
 		test.Upload = ButtonObj("UploadButton", testCanvas.transform, "button", -200, -900, () => s.cloud.UseDeviceData());
 		test.Download = ButtonObj("DownloadButton", testCanvas.transform, "button", 200, -900, () => s.cloud.CompareStuff());
+		s.testButtons.onClick.AddListener(test.ShowButtons);
 	}
 }

@@ -7,6 +7,7 @@ using Google2u;
 using RensaVia.CrossPromotion;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.UI;
 using ZenmeNo;
 
 public static partial class GameScenes
@@ -49,6 +50,7 @@ public static partial class GameScenes
 		public CanvasGroup canvasGroup;
 		public Camera shareCamera;
 		public CharacterDialogues dialogues;
+		public Button testButtons;
 	}
 
 	static void BuildGame()

@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using VoxelBusters.NativePlugins;
 using Xunit;
 
 public class ScreenEffectsTests : GameTest
@@ -60,8 +61,10 @@ public class ScreenEffectsTests : GameTest
 		GameObject testCanvas = Find("TestCanvas");
 		Inventory.AddCoins(42);
 		Assert.False(Find("UploadButton").activeSelf);
-		Get<TestCanvas>().ShowButtons();
+		Type("tap SettingsButton", "tap TestButtonsButton", "tap SettingsClose");
 		Assert.True(Find("DownloadButton").activeInHierarchy);
+		Type("tap UploadButton");
+		Assert.True(CloudServices.Store.ContainsKey(CloudSaveManagerOG.CloudKey));
 
 		EngineHost.AllObjects().Select(go => go.GetComponent<TransitionManager>()).First(t => t != null && !t.transtionScene).LoadTransitionScene();
 		Type("wait 6");

@@ -32,8 +32,11 @@ public class ShopTests : GameTest
 		Assert.Equal(1f, Find("Book_1Button").transform.localScale.x);
 		Assert.True(Find("Ingredient_2").activeInHierarchy);
 		Assert.False(Find("Ingredient_3").activeInHierarchy);
+		Assert.False(Find("MenuUI").activeSelf);
+		Type("tap BookShopClose");
+		Assert.Equal("[book_cover_2]", Shown("CurrentBookSymbol"));
 
-		Type("tap Book_1Button");
+		Type("tap BooksButton", "tap Book_1Button");
 		Assert.Equal(Books.Book_1, RecipesManager.currentBook);
 		Assert.Equal(10, Inventory.GetCoinCount());
 		Assert.True(Find("Ingredient_3").activeInHierarchy);

@@ -70,6 +70,8 @@ public class TutorialTests : GameTest
 		Assert.True(Find("BellTutorial").activeInHierarchy);
 		Assert.True(Find("HourGlass").activeInHierarchy);
 		Assert.True(Find("HourGlass").GetComponent<Animator>().enabled);
+		Type("tap HourGlass");
+		Assert.False(Find("HourGlass").GetComponent<Animator>().enabled);
 		Assert.Equal(new[] { "TUTORIAL_MINIGAME", "TUTORIAL_ALCHEMIST", "TUTORIAL_HOURGLASS" },
 			Events.Where(e => e == "TUTORIAL_MINIGAME" || e == "TUTORIAL_ALCHEMIST" || e == "TUTORIAL_HOURGLASS"));
 		Assert.Empty(EngineHost.exceptions);
