@@ -85,6 +85,9 @@ public static partial class GameScenes
 		tap.interactable = false;
 		tap.onClick.AddListener(() => tap.interactable = false);
 		tap.onClick.AddListener(activator.CallGatherIngrediendt);
+		tap.onClick.AddListener(s.dialogues.FadeBubble);
+		tap.onClick.AddListener(s.sound.EnableBGMusic);
+		tap.onClick.AddListener(s.sound.DisableCookMusic);
 
 		// The clip's events: the reveal, then what the clip shows after it.
 		GenericEventCaller shown = root.AddComponent<GenericEventCaller>();
@@ -171,6 +174,10 @@ public static partial class GameScenes
 		Button moreGames = ButtonObj("MoreGamesButton", s.menuUI.transform, "menu_more_games", 420, 0);
 		menuButtons.Add(moreGames);
 		cm.menuButtons = menuButtons.ToArray();
+		foreach (Button button in menuButtons)
+		{
+			button.onClick.AddListener(() => s.sound.PlayTap(0));
+		}
 		// The cross promotion's games show once the tutorial is over.
 		DisableOnKey onTutorialDone = s.menuUI.AddComponent<DisableOnKey>();
 		onTutorialDone.Key = "TUTORIAL";
@@ -186,6 +193,7 @@ public static partial class GameScenes
 
 		s.bookShopPopup = BuildBookShop(s, canvas);
 		books.onClick.AddListener(Show(s.bookShopPopup));
+		books.onClick.AddListener(Hide(s.menuUI));
 		DrawCurrentBookSymbol symbol = bookSymbol.gameObject.AddComponent<DrawCurrentBookSymbol>();
 		symbol.bookData = s.bookShop;
 
@@ -253,9 +261,9 @@ public static partial class GameScenes
 		return popup;
 	}
 
-	static void CloseButton(GameObject popup, string name)
+	static Button CloseButton(GameObject popup, string name)
 	{
-		ButtonObj(name + "Close", popup.transform, "close", 440, 640, Hide(popup));
+		return ButtonObj(name + "Close", popup.transform, "close", 440, 640, Hide(popup));
 	}
 
 	static GameObject BuildBookShop(Parts s, Transform canvas)
@@ -294,7 +302,7 @@ public static partial class GameScenes
 			AddButton(button, ui.OnTap);
 			shop.bookButtons[i] = ui;
 		}
-		CloseButton(popup, "BookShop");
+		CloseButton(popup, "BookShop").onClick.AddListener(Show(s.menuUI));
 		popup.SetActive(false);
 		return popup;
 	}
@@ -325,8 +333,8 @@ public static partial class GameScenes
 			ui.mirrors[i] = m;
 		}
 		GameObject buttons = UI(n + "Buttons", popup.transform, 0, -300, 1000, 200);
-		ButtonObj(n + "Prev", buttons.transform, "arrow_left", -400, 150, ui.PreviousPage);
-		ButtonObj(n + "Next", buttons.transform, "arrow_right", 400, 150, ui.NextPage);
+		ButtonObj(n + "Prev", buttons.transform, "arrow_left", -400, 150, ui.PreviousPage, s.sound.PlayRandomPage);
+		ButtonObj(n + "Next", buttons.transform, "arrow_right", 400, 150, ui.NextPage, s.sound.PlayRandomPage);
 		ButtonObj(n + "Random", buttons.transform, "button", -250, 0, ui.SetRandomSkin);
 		LocLabel(n + "RandomLabel", buttons.transform.GetChild(buttons.transform.childCount - 1), Game.rowIds.str_random);
 		Button buy = ButtonObj("Unlock" + n + "Button", buttons.transform, "button", 100, 0, ui.PurchaseRandomItem);
@@ -373,8 +381,9 @@ public static partial class GameScenes
 		LocLabel("AudioTitle", popup.transform, Game.rowIds.str_audio, 0, 280);
 		ButtonObj("MuteButton", popup.transform, "sound_off", -300, 200, s.sound.MuteSound);
 		ButtonObj("UnmuteButton", popup.transform, "sound_on", -100, 200, s.sound.UnMuteSound);
-		ButtonObj("VolumeDown", popup.transform, "volume_down", 100, 200, () => SoundManager.VolumeLimit = Mathf.Clamp01(SoundManager.VolumeLimit - 0.1f));
-		ButtonObj("VolumeUp", popup.transform, "volume_up", 300, 200, () => SoundManager.VolumeLimit = Mathf.Clamp01(SoundManager.VolumeLimit + 0.1f));
+		// The music slider at its two ends: a value, then its release saves it.
+		ButtonObj("VolumeDown", popup.transform, "volume_down", 100, 200, () => s.sound.SetNewMusicVolume(0.3f), s.sound.SaveNewMusicVolume);
+		ButtonObj("VolumeUp", popup.transform, "volume_up", 300, 200, () => s.sound.SetNewMusicVolume(1f), s.sound.SaveNewMusicVolume);
 
 		GameObject notificationsGO = UI("NotificationsButton", popup.transform, 0, 60, 400, 80);
 		AddImage(notificationsGO, "toggle");
@@ -396,6 +405,7 @@ public static partial class GameScenes
 		AchievTestButton test = achievement.AddComponent<AchievTestButton>();
 		test.bookToUnlock = Books.Book_1;
 		AddButton(achievement, test.OnTap);
+		s.testButtons = ButtonObj("TestButtonsButton", popup.transform, "button", 300, -250);
 		CloseButton(popup, "Settings");
 		popup.SetActive(false);
 		return popup;
@@ -596,11 +606,12 @@ public static partial class GameScenes
 		CallAnimation shake = bell.AddComponent<CallAnimation>();
 		shake.mAnimator = s.hourGlass.GetComponent<Animator>();
 		bell.AddComponent<Animator>().AddEvent("Entry", 0f, "RunAnimation");
+		s.hourGlass.GetComponent<Button>().onClick.AddListener(shake.DisableAnimation);
 		tm.FirstTrashTutorial = TutorialPopup(s, root, "FirstTrashTutorial", Game.rowIds.Tutorial_14, s.canvasManager.EnableMenuInteractions);
 		tm.SecondTrashTutorial = TutorialPopup(s, root, "SecondTrashTutorial", Game.rowIds.Tutorial_15, s.canvasManager.EnableMenuInteractions);
 		tm.ThirdTrashTutorial = TutorialPopup(s, root, "ThirdTrashTutorial", Game.rowIds.tutorial_tips_tricks);
 		tm.CreationTutorial = TutorialPopup(s, root, "CreationTutorial", Game.rowIds.Tutorial_17);
-		tm.BookComplete = TutorialPopup(s, root, "BookComplete", Game.rowIds.Tutorial_18, Show(s.bookShopPopup));
+		tm.BookComplete = TutorialPopup(s, root, "BookComplete", Game.rowIds.Tutorial_18, Show(s.bookShopPopup), Hide(s.menuUI));
 	}
 
 	/// <summary>A one-off tutorial popup: its text and an OK button that closes it (and does what it says).</summary>
@@ -691,5 +702,6 @@ public static partial class GameScenes
 		TestCanvas test = testCanvas.AddComponent<TestCanvas>();
 		test.Upload = ButtonObj("UploadButton", testCanvas.transform, "button", -200, -900, () => s.cloud.UseDeviceData());
 		test.Download = ButtonObj("DownloadButton", testCanvas.transform, "button", 200, -900, () => s.cloud.CompareStuff());
+		s.testButtons.onClick.AddListener(test.ShowButtons);
 	}
 }
