@@ -71,22 +71,6 @@ public class AdsAndPurchaseTests : GameTest
 	}
 
 	[Fact]
-	public void OfferwallCreditsAreCollectedAsGems()
-	{
-		StartAfterTutorial();
-		IronSource.OfferwallCredits = 15;
-		int gems = Inventory.GetGemCount();
-		Type("tap GetGemsButton", "tap OfferwallButton", "focus off", "focus on");
-		Assert.Equal(new[] { "offerwall:DefaultOfferWall" }, IronSource.Shown);
-		Assert.True(Find("OfferwallSuccess").activeSelf);
-		Type("tap CollectGemsButton", "wait 5");
-		Assert.False(Find("OfferwallSuccess").activeSelf);
-		Assert.Equal(gems + 15, Inventory.GetGemCount());
-		Assert.Contains("GemsLabel \"" + (gems + 15) + "\"", Screen());
-		Assert.Empty(EngineHost.exceptions);
-	}
-
-	[Fact]
 	public void StorePricesShowAndAPurchaseIsAnsweredUnpaidUnlessTheBillingPays()
 	{
 		StartAfterTutorial();

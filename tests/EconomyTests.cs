@@ -21,7 +21,11 @@ public class EconomyTests : GameTest
 		Assert.Equal(1f, Time.timeScale);
 
 		IronSource.OfferwallCredits = 12;
-		Type("tap ShopButton", "tap OfferwallButton", "focus off", "focus on", "tap CollectGemsButton", "wait 3");
+		Type("tap ShopButton", "tap OfferwallButton", "focus off", "focus on");
+		Assert.Equal(new[] { "rewardedVideo", "offerwall:DefaultOfferWall" }, IronSource.Shown);
+		Assert.True(Find("OfferwallSuccess").activeSelf);
+		Type("tap CollectGemsButton", "wait 3");
+		Assert.False(Find("OfferwallSuccess").activeSelf);
 		Assert.Equal(12, Inventory.GetGemCount());
 		Assert.Equal("\"12\"", Shown("GemsLabel"));
 		Assert.Contains("SFX_Money gems", EngineHost.playedClips);
