@@ -11,11 +11,8 @@ namespace VoxelBusters.NativePlugins
 
     public class LocalUser
     {
-        public bool IsAuthenticated { get; private set; }
-
         public void Authenticate(Action<bool, string> _onCompletion)
         {
-            IsAuthenticated = true;
             if (_onCompletion != null)
             {
                 _onCompletion(true, null);
