@@ -29,6 +29,9 @@ public class LanguageTests : GameTest
 		Type("tap BookShopClose", "tap SettingsButton", "tap Language_Spanish");
 		Assert.Equal("Ajustes", Label("SettingsPopupTitle").text);
 		Assert.Equal("FinkHeavy SDF", Label("SettingsPopupTitle").font.name);
+		Type("tap Language_Portuguese", "tap SettingsClose", "tap BooksButton", "tap BookShopClose", "tap DailyDealButton");
+		Assert.StartsWith("\"Recompensa diária em: ", Shown("DealTimer"));
+		Type("tap DailyDealClose", "tap SettingsButton");
 
 		Type("tap Language_ChineseTraditional");
 		PlayerPrefs.Save();

@@ -28,6 +28,10 @@ public class TablesTests : GameTest
 		Assert.Contains(("achievement_book_2", 100.0), Social.reported);
 		Assert.False(Find("BookComplete").activeInHierarchy);
 		Assert.Equal(4, RoomIngredientsManager.instance.GetBookCount(Books.Book_1));
+		Assert.Equal("0,1", Google2u.Book_1.Instance.Rows[3].GetStringData("Recipe"));
+		Assert.Equal("0,1", Google2u.Book_1.Instance.Rows[3][2]);
+		Assert.Equal("0,2", Google2u.Book_2.Instance.Rows[4].GetStringData("Recipe"));
+		Assert.Equal("0,2", Google2u.Book_2.Instance.Rows[4][2]);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }

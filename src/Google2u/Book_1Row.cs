@@ -82,7 +82,7 @@ namespace Google2u{
 					str = _ID.ToString();
 					break;
 				case 2:
-					str = _Recipe.ToString();
+					str = string.Join(",", _Recipe);
 					break;
 				case 3:
 					str = _Name_Result.ToString();
@@ -124,7 +124,7 @@ namespace Google2u{
 					str = _ID.ToString();
 					break;
 				case "Recipe":
-					str = _Recipe.ToString();
+					str = string.Join(",", _Recipe);
 					break;
 				case "Name_Result":
 					str = _Name_Result.ToString();
@@ -155,7 +155,7 @@ namespace Google2u{
 			string str = string.Empty;
 			str +="{Level : " + _Level.ToString() + "} ";
 			str +="{ID : " + _ID.ToString() + "} ";
-			str +="{Recipe : " + _Recipe.ToString() + "} ";
+			str +="{Recipe : " + string.Join(",", _Recipe) + "} ";
 			str +="{Name_Result : " + _Name_Result.ToString() + "} ";
 			str +="{EN : " + _EN.ToString() + "} ";
 			str +="{ESP : " + _ESP.ToString() + "} ";

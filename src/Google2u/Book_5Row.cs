@@ -99,7 +99,7 @@ namespace Google2u
             {
                 case 0:str = _Level.ToString();break; 
                 case 1:str = _ID.ToString();break; 
-                case 2:str = _Recipe.ToString();break; 
+                case 2:str = string.Join(",", _Recipe);break; 
                 case 3:str = _Name_Result.ToString();break; 
                 case 4:str = _EN.ToString();break; 
                 case 5:str = _ESP.ToString();break; 
@@ -123,7 +123,7 @@ namespace Google2u
             {
                 case "Level":str = _Level.ToString();break;
                 case "ID":str = _ID.ToString();break;
-                case "Recipe":str = _Recipe.ToString();break;
+                case "Recipe":str = string.Join(",", _Recipe);break;
                 case "Name_Result":str = _Name_Result.ToString();break;
                 case "EN":str = _EN.ToString();break;
                 case "ESP":str = _ESP.ToString();break;
@@ -142,7 +142,7 @@ namespace Google2u
             string str = string.Empty;
             str+= "{Level : "+_Level.ToString() +"} ";
             str+= "{ID : "+_ID.ToString() +"} ";
-            str+= "{Recipe : "+_Recipe.ToString() +"} ";
+            str+= "{Recipe : "+string.Join(",", _Recipe) +"} ";
             str+= "{Name_Result : "+_Name_Result.ToString() +"} ";
             str+= "{EN : "+_EN.ToString() +"} ";
             str+= "{ESP : "+_ESP.ToString() +"} ";

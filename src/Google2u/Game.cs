@@ -374,8 +374,8 @@ namespace Google2u
             Rows.Add(new GameRow(@"offerwall_exit", @"Complete an offer to earn free gems. It may take up to 24 hours to receive your reward.", @"Completa una oferta para ganar gemas gratis. Puede tomar hasta 24 horas para recibir su recompensa.", @"Complete uma oferta para ganhar joias grátis. O envio da sua recompensa pode demorar até 24 horas.", @"完成一项任务以赢得免费宝石。可能最长需要24小时收到奖励。", @"完成優惠贏得免費寶石。最多可能需要 24 小時才能收到獎勵。", @"Выполни заказ и заработай бесплатные самоцветы. Для получения награды может потребоваться до 24 часов."));
             Rows.Add(new GameRow(@"offerwall_success", @"Congrats! You completed an offer and are now ready to receive the reward.", @"Felicidades! Completó una oferta y ahora está listo para recibir la recompensa.", @"Parabéns! Você completou uma oferta e agora está pronto para receber a recompensa.", @"恭喜！你完成了一项任务，现在准备接收奖励。", @"恭喜！你完成了一個優惠，現在已經準備好獲得獎勵了。", @"Поздравляем! Дело сделано, можно ждать награду."));
             Rows.Add(new GameRow(@"offerwall_button", @"FREE GEMS!", @"¡GRATIS GEMAS!", @"GRÁTIS JOIAS!", @"免费宝石！", @"免費寶石！", @"БЕСПЛАТНО Самоцветов!"));
-            Rows.Add(new GameRow(@"daily_timer", @"Daily Reward in: ", @"Recompensa Diaria en:", @"Récomp. quoti. dans :", @"每日奖励倒计时：", @"每日獎勵倒數計時：", @"Ежедневная награда через:"));
-            Rows.Add(new GameRow(@"daily_title", @"Daily Reward", @"Recompensa Diaria", @"Récompense quotidienne", @"每日奖励", @"每日獎勵", @"Ежедневная награда"));
+            Rows.Add(new GameRow(@"daily_timer", @"Daily Reward in: ", @"Recompensa Diaria en:", @"Recompensa diária em:", @"每日奖励倒计时：", @"每日獎勵倒數計時：", @"Ежедневная награда через:"));
+            Rows.Add(new GameRow(@"daily_title", @"Daily Reward", @"Recompensa Diaria", @"Recompensa Diária", @"每日奖励", @"每日獎勵", @"Ежедневная награда"));
             Rows.Add(new GameRow(@"general_ok", @"Ok", @"Ok", @"OK", @"确定", @"好", @"ОК"));
             // Row 90, the last one. Its position must equal rowIds.general_free.
             Rows.Add(new GameRow(@"general_free", @"FREE", @"GRATIS", @"GRÁTIS", @"免费", @"免費", @"БЕСПЛАТНО"));
