@@ -82,13 +82,15 @@ public class HyperCrossGameBanner : MonoBehaviour {
 		}
 		else
 		{
+			// An earlier download still running is stopped, so it can't overwrite this game's image.
+			StopAllCoroutines();
 			StartCoroutine(DownloadImg(path));
 		}
 	}
 
 	/// <summary>
-	/// A new texture and sprite are created on every call. Overlapping downloads finish in any
-	/// order, and the last one to finish wins.
+	/// A new texture and sprite are created on every call. Only the last download started sets the
+	/// image.
 	/// </summary>
 	IEnumerator DownloadImg(string url)
 	{

@@ -78,13 +78,17 @@ public class HyperCrossGameIcon : MonoBehaviour {
 
 	/// <summary>
 	/// The 1x1 texture is a placeholder that LoadImageIntoTexture resizes to the downloaded image.
-	/// Errors are not checked.
+	/// A failed download leaves the icon as it is.
 	/// </summary>
 	IEnumerator DownloadImg(string url)
 	{
 		Texture2D texture = new Texture2D(1, 1);
 		WWW www = new WWW(url);
 		yield return www;
+		if (!string.IsNullOrEmpty(www.error))
+		{
+			yield break;
+		}
 		www.LoadImageIntoTexture(texture);
 		Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
 		image.sprite = sprite;

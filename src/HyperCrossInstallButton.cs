@@ -66,8 +66,8 @@ public class HyperCrossInstallButton : MonoBehaviour {
 
 	public void InstallGame()
 	{
-		// Always opens the Android link, whatever the platform.
-		Application.OpenURL(game.androidLink);
+		// The link depends on the platform, Android or otherwise iOS.
+		Application.OpenURL(Application.platform == RuntimePlatform.Android ? game.androidLink : game.iOSLink);
 	}
 
 }

@@ -12,8 +12,13 @@ public class HyperCrossList : MonoBehaviour {
 
 	public void Awake()
 	{
-		// Subscribed in Awake and never removed.
+		// Subscribed in Awake and removed in OnDestroy.
 		CrossPromotionState.SuccessGamesEvent += HandleGames;
+	}
+
+	void OnDestroy()
+	{
+		CrossPromotionState.SuccessGamesEvent -= HandleGames;
 	}
 
 	void OnEnable()
@@ -28,8 +33,8 @@ public class HyperCrossList : MonoBehaviour {
 			return;
 		}
 
-		// Assumes games has at least as many entries as items. Otherwise indexing throws.
-		for(int i = 0; i < items.Length; i++)
+		// Items past the end of a shorter list keep their game.
+		for(int i = 0; i < items.Length && i < games.Length; i++)
 		{
 			items[i].game = games[i];
 		}

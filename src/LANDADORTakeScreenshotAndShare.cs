@@ -160,6 +160,9 @@ public class LANDADORTakeScreenshotAndShare : MonoBehaviour
 
         gameShare.OnFinishedSharing();
 
+        RenderTexture.active = null;
+        screenshotCamera.targetTexture = null;
+        screenshotCamera.gameObject.SetActive(false);
         Destroy(roomCameraTexture);
 
     }

@@ -37,8 +37,8 @@ public class SocialShareActions : MonoBehaviour
 	public void EnablePermissionPopUp() {
 	}
     /// <summary>
-    /// Undoes the toggling done by NormalShare and ShareLANDADOR once the capture is delivered; the
-    /// texture itself is not used here.
+    /// Undoes the toggling done by NormalShare and ShareLANDADOR once the capture is delivered, then
+    /// shares the captured texture.
     /// </summary>
     public void LANDADORScreenCallBack(Texture2D screen)
     {
@@ -50,6 +50,7 @@ public class SocialShareActions : MonoBehaviour
         {
             ShareObjects[i].SetActive(false);
         }
+        TryShareMedia(captionHolder, messageHolder, screen);
     }
     /// <summary>
     /// The overlay objects are switched before the capture so they appear in it.

@@ -60,6 +60,16 @@ public class CrossPromotionTests : GameTest
 		Assert.Equal("Game Two", Get<HyperCrossGameBanner>().game.name);
 		Type("tap MoreGame2Install");
 		Assert.Equal("https://play.google.com/store/apps/details?id=com.example.gamethree", EngineHost.lastOpenedURL);
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		try
+		{
+			Type("tap MoreGame1Install");
+		}
+		finally
+		{
+			Application.platform = RuntimePlatform.Android;
+		}
+		Assert.Equal("https://apps.apple.com/app/id1000000002", EngineHost.lastOpenedURL);
 		Assert.Empty(EngineHost.exceptions);
 	}
 
