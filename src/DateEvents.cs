@@ -9,13 +9,13 @@ public static class DateEvents
 
     public static string DateToString(System.DateTime iDate)
     {
-        // Written in the current culture format; StringToDate must parse with the same culture or
-        // saved dates fail to load.
-        return iDate.ToString();
+        // Written in the invariant culture, so a saved date reads the same whatever the device's
+        // language or region.
+        return iDate.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static System.DateTime StringToDate(string iDate)
     {
-        return System.DateTime.Parse(iDate, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.AssumeLocal);
+        return System.DateTime.Parse(iDate, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
     }
 
     /// <summary>

@@ -59,8 +59,8 @@ public class Fader : MonoBehaviour
 		StartCoroutine(FadeNumerator);
 	}
 	/// <summary>
-	/// Steps t by 0.05 per fixed update, about 21 steps. The middle action fires once, when t first
-	/// reaches 0.5. Input is blocked until the end.
+	/// Steps t by 0.05 per fixed update, about 21 steps, then sets the target colour. The middle
+	/// action fires once, when t first reaches 0.5. Input is blocked until the end.
 	/// </summary>
 	IEnumerator FadeLerp(Color TargetColor, Action startFadeAction = null, Action middleFadeAction = null, Action endFadeAction = null)
 	{
@@ -83,6 +83,7 @@ public class Fader : MonoBehaviour
 			}
 			yield return waitTime;
 		}
+		fade.color = TargetColor;
 		// Cleared before endFadeAction so the callback can start a new fade.
 		FadeNumerator = null;
 		fade.raycastTarget = false;

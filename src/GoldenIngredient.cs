@@ -31,7 +31,7 @@ public class GoldenIngredient : MonoBehaviour
 	}
 	void OnEnable()
 	{
-		_renderer.sprite = GoldenSprites[UnityEngine.Random.Range(0, GoldenSprites.Length)];
+		mRenderer.sprite = GoldenSprites[UnityEngine.Random.Range(0, GoldenSprites.Length)];
 	}
 	void FixedUpdate()
 	{
@@ -62,9 +62,9 @@ public class GoldenIngredient : MonoBehaviour
 		else if (UnbiasedTime.Instance.Now() > DateEvents.GetDate(GoldenDateKey))
 		{
 			System.TimeSpan t = UnbiasedTime.Instance.Now() - DateEvents.GetDate(GoldenDateKey);
-			// t.Hours is the hours part of the span (0 to 23), not total hours. Random.Range(0, 2)
-			// adds 0 or 1, so 5 hours past can already pass.
-			if (t.Hours != 0 && (t.Hours + Random.Range(0, 2)) >= 6)
+			// Whole hours past the date. Random.Range(0, 2) adds 0 or 1, so 5 hours past can already
+			// pass.
+			if ((int)t.TotalHours != 0 && ((int)t.TotalHours + Random.Range(0, 2)) >= 6)
 			{
 				DateEvents.UpdateDatePair(GoldenDateKey, UnbiasedTime.Instance.Now().AddHours(6));
 				mRenderer.enabled = true;

@@ -212,6 +212,7 @@ public static class LanguageWizard
         set
         {
             _currentLanguage = value;
+            dataLoaded = true;
             PlayerPrefs.SetInt("CURRENT_LANGUAGE", GetCurrentLanguageRowID());
         }
     }

@@ -24,6 +24,11 @@ public class LogUI : MonoBehaviour {
 
     }
 
+    void OnDestroy()
+    {
+        PotManager.EndTravel -= DrawLog;
+    }
+
     void OnEnable()
     {
         DrawLog();

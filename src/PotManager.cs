@@ -544,8 +544,8 @@ public class PotManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Always spawns 15 single coins 0.1 s apart. Any amount above 15 is paid in one extra spawn,
-    /// e.g. 40 gives 15 singles plus 25. Amounts of 15 or less still yield 15 coins.
+    /// Spawns up to 15 single coins 0.1 s apart. Any amount above 15 is paid in one extra spawn,
+    /// e.g. 40 gives 15 singles plus 25; 9 gives 9 singles.
     /// </summary>
     private IEnumerator CallGoldGift(int Ammount = 10)
     {
@@ -558,7 +558,7 @@ public class PotManager : MonoBehaviour
             fixedReward = Ammount - 15;
         }
 
-        for (int i = 0; i < 15; i++)
+        for (int i = 0; i < 15 && i < Ammount; i++)
         {
             ParticleController.SpawnCoinAtPosition(WaterSprites[0].transform.position, RewardCount, tween);
             yield return new WaitForSeconds(0.1f);

@@ -98,6 +98,11 @@ public class SoundManager : MonoBehaviour
     bool DataLoaded;
 
     /// <summary>
+    /// The music level last set from the settings, which SaveNewMusicVolume stores
+    /// </summary>
+    float newMusicVolume;
+
+    /// <summary>
     /// Audio List for Giggles on Alchemist
     /// </summary>
     public AudioClip[] giggleClips;
@@ -120,10 +125,15 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        // Subscribed in Awake so the handler is in place before any travel can start; nothing here
+        // Subscribed in Awake so the handler is in place before any travel can start; OnDestroy
         // removes it.
         PotManager.StartTravel += EnableCookMusic;
   
+    }
+
+    private void OnDestroy()
+    {
+        PotManager.StartTravel -= EnableCookMusic;
     }
 
   
@@ -145,8 +155,8 @@ public class SoundManager : MonoBehaviour
             MusicSource2.loop = true;
             // Starts the cooking layer at the same playback position as the main loop so the two
             // tracks stay in step.
-            MusicSource2.time = MusicSource.time;
             MusicSource2.clip = secondLayer;
+            MusicSource2.time = MusicSource.time;
             // Starts silent; FadeSecondAudio raises it toward VolumeLimit.
             MusicSource2.volume = 0;
             // Only one fade may drive the second source at a time; a stale fade would fight the
@@ -217,6 +227,7 @@ public class SoundManager : MonoBehaviour
         {
             Muted = PlayerPrefs.GetInt("MUTED") == 0?false : true;
         }
+        newMusicVolume = VolumeLimit;
         // Waits one frame before starting music so other objects' Start, such as PotManager's
         // state, has run.
         yield return null;
@@ -241,9 +252,9 @@ public class SoundManager : MonoBehaviour
     {
         if(MusicSource != null)
         {
-            // Stores the source's current volume as the new level; the setter then rescales both
-            // sources by 0.6, so repeated calls lower the music each time.
-            VolumeLimit = MusicSource.volume;
+            // Stores the level last set, not the source's volume, which the setter rescales by 0.6;
+            // so repeated calls keep the same level.
+            VolumeLimit = newMusicVolume;
 
         }
     }
@@ -255,7 +266,8 @@ public class SoundManager : MonoBehaviour
         {
             MusicSource.volume = VolumeLimit * .6f ;
         }
-        if(MusicSource2 != null)
+        // A cooking layer turned off (volume 0) stays off.
+        if(MusicSource2 != null && MusicSource2.volume > 0)
         {
             MusicSource2.volume = VolumeLimit * .6f;
         }
@@ -268,6 +280,7 @@ public class SoundManager : MonoBehaviour
     {
         // A volume of 0 or below stops the source outright instead of only silencing it.
         MusicSource.volume = VolumeValue;
+        newMusicVolume = MusicSource.volume;
         if (MusicSource.volume > 0)
         {
             if (!MusicSource.isPlaying)
@@ -345,7 +358,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public void PlaySound(string ID)
     {
-        // Mute only blocks PlaySound; the PlayRandom and PlayID methods below don't check it.
+        // Mute blocks PlaySound, and the PlayRandom and PlayID methods below too.
         if (Muted)
         {
             return;
@@ -471,6 +484,10 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     void PlayRandomFromGroup(ref AudioClip[] iGroup)
     {
+        if (Muted)
+        {
+            return;
+        }
         AudioSource tSource= GetSource();
         // The group must not be empty: Random.Range(0, 0) gives 0 and indexing an empty array
         // throws.
@@ -485,6 +502,10 @@ public class SoundManager : MonoBehaviour
         if(ID >= iGroup.Length)
         {
             ID = 0;
+        }
+        if (Muted)
+        {
+            return;
         }
         AudioSource tSource = GetSource();
         StartCoroutine(PlayClipOnSource(tSource, iGroup[ID]));

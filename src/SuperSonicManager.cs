@@ -103,7 +103,7 @@ public class SuperSonicManager : MonoBehaviour
     }
     /// <summary>
     /// Pays only if the rewarded event already set videoended; if the reward event arrives after
-    /// close, nothing is paid here.
+    /// close, IronSourceAdFinished pays.
     /// </summary>
     void IronSourceVideoEnd()
     {
@@ -130,6 +130,10 @@ public class SuperSonicManager : MonoBehaviour
         isAdPlaying = false;
         videoended = true;
         Time.timeScale = 1;
+        if (videoclosed)
+        {
+            GiveReward();
+        }
     }
 
     /// <summary>
@@ -290,17 +294,17 @@ public class SuperSonicManager : MonoBehaviour
     public ScaleTweenV2 selectedTween;
 
     /// <summary>
-    /// Credits only while offerwallView is 1, so credits from polling in OnApplicationPause do not
-    /// reopen the success panel.
+    /// Any credits, those from polling in OnApplicationPause too, open the success panel, which
+    /// pays them; credits not yet collected add up.
     /// </summary>
     void OfferwallAdCreditedEvent(Dictionary<string, object> dict)
     {
         Debug.Log(this + "OfferwallAdCreditedEvent");
         Debug.Log("I got OfferwallAdCreditedEvent, current credits = " + dict["credits"] + ", totalCredits = " + dict["totalCredits"]);
         totalGemsRewarded = (Convert.ToInt32(dict["credits"]));
-        if (totalGemsRewarded > 0 && PlayerPrefs.GetInt("offerwallView",0) == 1)
+        if (totalGemsRewarded > 0)
         {
-            PlayerPrefs.SetInt("totalGemsRewarded", totalGemsRewarded);
+            PlayerPrefs.SetInt("totalGemsRewarded", PlayerPrefs.GetInt("totalGemsRewarded", 0) + totalGemsRewarded);
             PlayerPrefs.SetInt("offerwallView", 0);
             offerwallSucces.gameObject.SetActive(true);
         }
@@ -310,6 +314,7 @@ public class SuperSonicManager : MonoBehaviour
     public void GiveGemsReward()
     {
         totalGemsRewarded = PlayerPrefs.GetInt("totalGemsRewarded",0);
+        PlayerPrefs.SetInt("totalGemsRewarded", 0);
         StartCoroutine(RewardGems(transform.position, totalGemsRewarded, Inventory.GetGemCount(), selectedTween, true));
         offerwallSucces.gameObject.SetActive(false);
     }

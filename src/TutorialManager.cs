@@ -108,6 +108,10 @@ public class TutorialManager : MonoBehaviour {
 
     private void OnDestroy()
     {
+        PotManager.StartTravel -= StartTravelCall;
+        PotManager.EndTravel -= EndTravelCall;
+        PotManager.endBook -= EnableBookCompletePopUp;
+        LANDADORActivator.firstCreation -= EnableCreationTutorial;
         // Leaving mid-tutorial resets travel count and pot state so the tutorial can start over
         // cleanly next time.
         if (!PlayerPrefs.HasKey(TutorialKey))
@@ -135,8 +139,8 @@ public class TutorialManager : MonoBehaviour {
         CallAnalytics("TUTORIAL_STEP_" + step.ToString());
         Debug.Log(step);
         step++;
-        // Clearing runs after the increment, so it receives the new step index; its case numbers
-        // are offset from FixTutorialStepToEvent to match.
+        // Clearing runs after the increment, so it receives the new step index and clears the event
+        // of the step that just ended.
         ClearTutorialStepEvent();
         if (step < tutorialSteps.Count)
         {
@@ -288,16 +292,17 @@ public class TutorialManager : MonoBehaviour {
         switch (step)
         {
 
-            case 3:
+            case 2:
                 PotManager.potReadyToCook = null;
                 break;
 
-            case 4:
+            case 3:
                 PotManager.tutorialFirstTravel = null;
                 break;
-            case 5:
+            case 4:
                 PotManager.tutorialFirstCooked = null;
                 break;
+            case 5:
             case 6:
                 LANDADORActivator.firstItemLANDADOREnded = null;
                 break;

@@ -55,8 +55,8 @@ public class AdsAndPurchaseTests : GameTest
 		MixAndCollect(2, 3);
 		Assert.Equal(new[] { "interstitial" }, IronSource.Shown);
 		Assert.Equal(3, PlayerPrefs.GetInt("ItemsForInterstitial"));
-		// The new item pays 15 to 25 coins, the interstitial 15 more.
-		Assert.InRange(Inventory.GetCoinCount() - coins, 30, 40);
+		// The new item pays 10 to 24 coins, the interstitial 8 to 11 more.
+		Assert.InRange(Inventory.GetCoinCount() - coins, 18, 35);
 		Assert.Empty(EngineHost.exceptions);
 	}
 

@@ -114,12 +114,17 @@ public class AlchemistTests : GameTest
 		Assert.Equal(0.18f, sound.MusicSource.volume, 3);
 		Type("tap VolumeUp");
 		Assert.Equal(1f, PlayerPrefs.GetFloat("MUSIC_LEVEL"), 3);
+		sound.SaveNewMusicVolume();
+		Assert.Equal(1f, PlayerPrefs.GetFloat("MUSIC_LEVEL"), 3);
 		Type("tap MuteButton", "tap SettingsClose");
 		EngineHost.playedClips.Clear();
 		Type("wait 4", "tap Pot", "tap LANDADOR", "wait 3", "tap Ingredient_0");
 		Assert.DoesNotContain(EngineHost.playedClips, clip => clip.StartsWith("SFX_Item") || clip.StartsWith("SFX_New"));
 		Assert.Equal(0.6f, sound.MusicSource.volume, 3);
 		Assert.Equal(0f, sound.MusicSource2.volume);
+		Type("tap SettingsButton", "tap VolumeDown", "tap SettingsClose");
+		Assert.Equal(0f, sound.MusicSource2.volume);
+		Assert.DoesNotContain(EngineHost.playedClips, clip => clip.StartsWith("SFX_"));
 
 		Restart();
 		Assert.True(SoundManager.instance.Muted);

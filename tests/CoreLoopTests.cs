@@ -170,7 +170,7 @@ public class CoreLoopTests : GameTest
 		Assert.Equal("[failed_mix]", Shown("LANDADORIngredient"));
 		Type("tap LANDADOR", "wait 3");
 		Assert.Equal(20, PoopGolem.instance.Fill);
-		Assert.Equal(15, Inventory.GetCoinCount());
+		Assert.InRange(Inventory.GetCoinCount(), 8, 11);
 		Assert.False(RoomIngredientsManager.instance.isIngredientUnlocked(5));
 		Assert.Empty(EngineHost.exceptions);
 	}
@@ -184,7 +184,7 @@ public class CoreLoopTests : GameTest
 		Type("wait 2");
 		Assert.Equal(0, PoopGolem.instance.Fill);
 		Assert.False(Find("GolemBody").activeInHierarchy);
-		Assert.Equal(65, Inventory.GetCoinCount());
+		Assert.InRange(Inventory.GetCoinCount(), 58, 61);
 		Assert.Empty(EngineHost.exceptions);
 	}
 

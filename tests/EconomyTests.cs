@@ -19,20 +19,27 @@ public class EconomyTests : GameTest
 		Assert.Equal("\"30\"", Shown("CoinsLabel"));
 		Assert.Equal(new[] { "rewardedVideo" }, IronSource.Shown);
 		Assert.Equal(1f, Time.timeScale);
+		IronSource.RewardedAfterClosed = true;
+		Type("tap FreeCoinsButton", "wait 3");
+		Assert.Equal(60, Inventory.GetCoinCount());
 
 		IronSource.OfferwallCredits = 12;
 		Type("tap ShopButton", "tap OfferwallButton", "focus off", "focus on");
-		Assert.Equal(new[] { "rewardedVideo", "offerwall:DefaultOfferWall" }, IronSource.Shown);
+		Assert.Equal(new[] { "rewardedVideo", "rewardedVideo", "offerwall:DefaultOfferWall" }, IronSource.Shown);
 		Assert.True(Find("OfferwallSuccess").activeSelf);
 		Type("tap CollectGemsButton", "wait 3");
 		Assert.False(Find("OfferwallSuccess").activeSelf);
 		Assert.Equal(12, Inventory.GetGemCount());
 		Assert.Equal("\"12\"", Shown("GemsLabel"));
 		Assert.Contains("SFX_Money gems", EngineHost.playedClips);
+		IronSource.OfferwallCredits = 5;
+		IronSource.Agent.showOfferwall("DefaultOfferWall");
+		Type("focus off", "focus on", "tap CollectGemsButton", "wait 3");
+		Assert.Equal(17, Inventory.GetGemCount());
 
 		Restart();
-		Assert.Equal("\"30\"", Shown("CoinsLabel"));
-		Assert.Equal("\"12\"", Shown("GemsLabel"));
+		Assert.Equal("\"60\"", Shown("CoinsLabel"));
+		Assert.Equal("\"17\"", Shown("GemsLabel"));
 		Assert.Empty(EngineHost.exceptions);
 	}
 
@@ -90,6 +97,8 @@ public class EconomyTests : GameTest
 		Assert.Equal(50, Inventory.GetCoinCount());
 		Assert.True(Find("GameUI").activeInHierarchy);
 		Assert.False(Find("ShareBG").activeInHierarchy);
+		Assert.False(Find("ShareCamera").activeSelf);
+		Assert.Null(Find("ShareCamera").GetComponent<Camera>().targetTexture);
 		Type("tap LANDADOR", "wait 3");
 		int coins = Inventory.GetCoinCount();
 
@@ -112,10 +121,11 @@ public class EconomyTests : GameTest
 		EngineHost.Frame();
 		Assert.True(Find("GameUI").activeSelf);
 		Assert.False(Find("ShareBG").activeSelf);
+		Assert.NotNull(Assert.Single(Sharing.Shown).Image);
 
 		Type("tap TakeRectScreenshotButton", "wait 2");
-		Assert.Equal(1080, Sharing.Shown[0].Image.width);
-		Assert.Equal(1080, Sharing.Shown[0].Image.height);
+		Assert.Equal(1080, Sharing.Shown[1].Image.width);
+		Assert.Equal(1080, Sharing.Shown[1].Image.height);
 		Assert.True(Find("GameUI").activeSelf);
 		Assert.False(Find("ShareBG").activeSelf);
 		Assert.Empty(EngineHost.exceptions);

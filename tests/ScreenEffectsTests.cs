@@ -11,7 +11,7 @@ public class ScreenEffectsTests : GameTest
 	{
 		StartNew();
 		Image image = Find("Fader").GetComponent<Image>();
-		Assert.InRange(image.color.a, 0f, 0.06f);
+		Assert.Equal(0f, image.color.a);
 		float coveredAt = -1;
 		Get<Fader>().FadeINOUT(() => coveredAt = image.color.a);
 		EngineHost.Run(0.2f);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using TMPro;
 using UnityEngine;
@@ -34,7 +35,16 @@ public class StartTests : GameTest
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_1", "tap MixButton");
 		DateTime end = PotManager.GetPotEndTime();
 
-		Restart();
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			Restart();
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 		Assert.False(TutorialManager.onTutorial);
 		Assert.Equal(ePotState.cooking, PotManager.state);
 		Assert.InRange((end - PotManager.GetPotEndTime()).TotalSeconds, 0, 1);

@@ -31,6 +31,8 @@ public class TutorialTests : GameTest
 		Assert.True(Find("TutorialStep1").activeInHierarchy);
 		Type("drag Ingredient_0 to Pot", "tap Ingredient_1");
 		Assert.True(Find("TutorialStep2").activeInHierarchy);
+		Type("tap Ingredient_2");
+		Assert.False(Find("TutorialStep3").activeInHierarchy);
 		Type("tap MixButton");
 		Assert.True(Find("TutorialStep3").activeInHierarchy);
 		Assert.Equal(ePotState.cooking, PotManager.state);
@@ -91,6 +93,8 @@ public class TutorialTests : GameTest
 		Assert.False(Find("BooksButton").GetComponent<UnityEngine.UI.Button>().interactable);
 		Type("tap FirstTrashTutorialOK");
 		Assert.True(Find("BooksButton").GetComponent<UnityEngine.UI.Button>().interactable);
+		Find("TransitionManager").GetComponent<TransitionManager>().LoadTransitionScene();
+		Type("wait 6");
 		MixAndCollect(pair[0], pair[1]);
 		Assert.True(Find("SecondTrashTutorial").activeInHierarchy);
 		Type("tap SecondTrashTutorialOK");

@@ -26,7 +26,7 @@ namespace ZenmeNo
 
         IEnumerator  SetProductPrice()
         {
-            while (!ZenmeNoManager.instance.IsInitialized())
+            while (ZenmeNoManager.instance == null || !ZenmeNoManager.instance.IsInitialized())
             {
                 yield return null;
             }

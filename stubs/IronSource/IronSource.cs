@@ -1,5 +1,5 @@
 // Stand-in for the IronSource ads SDK, written for this project. No ad is shown: a shown rewarded video
-// fires opened, rewarded (with its placement) and closed; a loaded interstitial fires ready, a shown one
+// fires opened, rewarded (with its placement) and closed, or rewarded after closed, as the SDK may; a loaded interstitial fires ready, a shown one
 // opened, show-succeeded and closed; the offerwall credits, on the next getOfferwallCredits, the amount the
 // host set in IronSource.OfferwallCredits. The host reads what was shown in IronSource.Shown.
 using System.Collections.Generic;
@@ -11,6 +11,9 @@ public class IronSource
 
     /// <summary>Host-settable: whether a rewarded video is loaded once the SDK is initialised (default true).</summary>
     public static bool RewardedVideoAvailable = true;
+
+    /// <summary>Host-settable: the rewarded event comes after the closed event (default false).</summary>
+    public static bool RewardedAfterClosed;
 
     /// <summary>Host-settable: the credits the user earns each time the offerwall is shown (default 0).</summary>
     public static int OfferwallCredits;
@@ -54,8 +57,15 @@ public class IronSource
         }
         Shown.Add("rewardedVideo");
         IronSourceEvents.RaiseRewardedVideoAdOpened();
-        IronSourceEvents.RaiseRewardedVideoAdRewarded(new IronSourcePlacement());
+        if (!RewardedAfterClosed)
+        {
+            IronSourceEvents.RaiseRewardedVideoAdRewarded(new IronSourcePlacement());
+        }
         IronSourceEvents.RaiseRewardedVideoAdClosed();
+        if (RewardedAfterClosed)
+        {
+            IronSourceEvents.RaiseRewardedVideoAdRewarded(new IronSourcePlacement());
+        }
     }
 
     public void loadInterstitial()
