@@ -20,6 +20,12 @@ public class AlchemistMood : MonoBehaviour
 
 	}
 
+	void OnDestroy()
+	{
+		PotManager.StartTravel -= ResetAnimatorTimer;
+		PotManager.EndTravel -= ResetAnimatorTimer;
+	}
+
 	void ResetAnimatorTimer()
 	{
 		moodLevel = 0;

@@ -81,6 +81,25 @@ public class SuperSonicManager : MonoBehaviour
         IronSource.Agent.validateIntegration();
     }
 
+    void OnDestroy()
+    {
+        IronSourceEvents.onRewardedVideoAdClosedEvent -= IronSourceVideoEnd;
+        IronSourceEvents.onRewardedVideoAdEndedEvent -= IronSourceVideoEnd;
+        IronSourceEvents.onRewardedVideoAdRewardedEvent -= IronSourceAdFinished;
+        IronSourceEvents.onRewardedVideoAdShowFailedEvent -= IronSourceVideoEnd;
+        IronSourceEvents.onRewardedVideoAdOpenedEvent -= PauseApp;
+        IronSourceEvents.onRewardedVideoAdClosedDemandOnlyEvent -= ClosedDemand;
+
+        IronSourceEvents.onInterstitialAdReadyEvent -= InterstitialAdReadyEvent;
+        IronSourceEvents.onInterstitialAdShowSucceededEvent -= InterstitialAdShowSucceededEvent;
+        IronSourceEvents.onInterstitialAdOpenedEvent -= InterstitialAdOpenedEvent;
+        IronSourceEvents.onInterstitialAdClosedEvent -= InterstitialAdClosedEvent;
+        PotManager.GotItem -= LoadInterstitial;
+
+        IronSourceEvents.onOfferwallAdCreditedEvent -= OfferwallAdCreditedEvent;
+        IronSourceEvents.onOfferwallAvailableEvent -= OfferwallAvailableEvent;
+    }
+
     void PauseApp()
     {
         Time.timeScale = 0;

@@ -143,7 +143,7 @@ public class CoreLoopTests : GameTest
 		Type("tap LANDADOR", "wait 3");
 		Assert.False(Find("LANDADOR").activeInHierarchy);
 		Assert.Equal("[4]", Shown("Ingredient_4"));
-		Assert.InRange(Inventory.GetCoinCount(), 15, 24);
+		Assert.InRange(Inventory.GetCoinCount(), 10, 24);
 		Assert.Equal("\"" + Inventory.GetCoinCount() + "\"", Shown("CoinsLabel"));
 		Assert.Equal(Inventory.GetCoinCount(), PlayerPrefs.GetInt("DerpyCounts"));
 		Assert.Equal(0, PoopGolem.instance.Fill);

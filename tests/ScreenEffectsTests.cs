@@ -71,6 +71,8 @@ public class ScreenEffectsTests : GameTest
 		Assert.Null(GameObject.Find("GameSplashImage"));
 		Assert.NotSame(canvas, GameObject.Find("Canvas"));
 		Assert.Equal("\"42\"", Commands.Shown(GameObject.Find("CoinsLabel")));
+		Type("tap FreeCoinsButton", "wait 3");
+		Assert.Equal(72, Inventory.GetCoinCount());
 		Assert.Contains(testCanvas, EngineHost.AllObjects());
 		Assert.True(testCanvas.transform.GetChild(0).gameObject.activeSelf);
 		Assert.Empty(EngineHost.exceptions);

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Analytics;
 using Xunit;
@@ -95,6 +97,8 @@ public class TutorialTests : GameTest
 		Assert.True(Find("BooksButton").GetComponent<UnityEngine.UI.Button>().interactable);
 		Find("TransitionManager").GetComponent<TransitionManager>().LoadTransitionScene();
 		Type("wait 6");
+		Delegate endTravel = (Delegate)typeof(PotManager).GetField("EndTravel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		Assert.DoesNotContain(endTravel.GetInvocationList(), handler => handler.Target is UnityEngine.Object owner && owner == null);
 		MixAndCollect(pair[0], pair[1]);
 		Assert.True(Find("SecondTrashTutorial").activeInHierarchy);
 		Type("tap SecondTrashTutorialOK");
