@@ -1,7 +1,8 @@
 // Stand-in for the IronSource ads SDK, written for this project. No ad is shown: a shown rewarded video
-// fires opened, rewarded (with its placement) and closed, or rewarded after closed, as the SDK may; a loaded interstitial fires ready, a shown one
-// opened, show-succeeded and closed; the offerwall credits, on the next getOfferwallCredits, the amount the
-// host set in IronSource.OfferwallCredits. The host reads what was shown in IronSource.Shown.
+// fires opened, rewarded (with its placement) and closed, or rewarded after closed, as the SDK may; a
+// loaded interstitial fires ready, a shown one opened, show-succeeded and closed; the offerwall credits,
+// on the next getOfferwallCredits, the amount the host set in IronSource.OfferwallCredits. The host reads
+// what was shown in IronSource.Shown.
 using System.Collections.Generic;
 using UnityEngine;
 
