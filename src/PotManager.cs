@@ -195,7 +195,7 @@ public class PotManager : MonoBehaviour
         // filled.
         if (LeftRecipeSize != -1 && RightRecipeSize != -1)
         {
-            recipeCount = 2;
+            recipeCount = maxBubbleCount;
         }
         else
         {
