@@ -905,12 +905,11 @@ public class PotManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Despite the name, pauseStatus is the focus flag. Losing focus schedules reminders; gaining
-    /// focus cancels them and runs the cloud compare.
+    /// Losing focus schedules reminders; gaining focus cancels them and runs the cloud compare.
     /// </summary>
-    private void OnApplicationFocus(bool pauseStatus)
+    private void OnApplicationFocus(bool hasFocus)
     {
-        if (!pauseStatus)
+        if (!hasFocus)
         {
             SchedulePotNotifications();
         }
