@@ -22,7 +22,7 @@ public static class DateEvents
     /// Updates the Time Event referenced to a key
     /// Then calls the writte time event method
     /// </summary>
-    public static void UpdateDatePair(string Key, System.DateTime dateString)
+    public static void UpdateDatePair(string Key, System.DateTime date)
     {
         if(dates == null)
         {
@@ -31,11 +31,11 @@ public static class DateEvents
         }
         if (!dates.ContainsKey(Key))
         {
-            dates.Add(Key, dateString);
+            dates.Add(Key, date);
         }
         else
         {
-            dates[Key] = dateString;
+            dates[Key] = date;
         }
         SaveDates();
     }
