@@ -149,7 +149,7 @@ public class LANDADORActivator : MonoBehaviour
         Color TargetNewItemBGColor = new Color(NewItemBG.color.r, NewItemBG.color.g, NewItemBG.color.b, 0);
 
 
-        Color TargetbfdLabel = new Color(landadorLabel.color.r, landadorLabel.color.g, landadorLabel.color.b, 0);
+        Color TargetLabelColor = new Color(landadorLabel.color.r, landadorLabel.color.g, landadorLabel.color.b, 0);
 
         SoundManager.instance.PlaySound("SFX_Grab Item");
         mAnimator.enabled = false;
@@ -166,7 +166,7 @@ public class LANDADORActivator : MonoBehaviour
             LANDADORBlackBG.color = Color.Lerp(LANDADORBlackBG.color, TargetLANDADORBlackColor, t);
             NewItemBG.color = Color.Lerp(NewItemBG.color, TargetNewItemBGColor, t);
 
-            landadorLabel.color = Color.Lerp(landadorLabel.color, TargetbfdLabel, t);
+            landadorLabel.color = Color.Lerp(landadorLabel.color, TargetLabelColor, t);
             t += 0.05f;
             yield return new WaitForFixedUpdate();
         }
