@@ -97,8 +97,7 @@ public class MivoMex : MonoBehaviour
     {
         s = s.ToLower();
 
-        var textToReplace = " ";
-        s = s.Replace(textToReplace, string.Empty);
+        s = s.Replace(" ", string.Empty);
 
         return s;
     }
