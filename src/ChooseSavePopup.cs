@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 public class ChooseSavePopup : MonoBehaviour
