@@ -177,7 +177,6 @@ public class TutorialManager : MonoBehaviour {
     /// </summary>
     void StartTravelCall()
     {
-        var travelTimes = TimeManager.TravelCount;
         // Tutorials fire on the 3rd, 4th and 5th travel only, in that order.
         switch (TimeManager.TravelCount)
         {
