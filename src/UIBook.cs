@@ -27,7 +27,7 @@ public class UIBook : MonoBehaviour
 	/// </summary>
 	bool isOwned
 	{
-		get { return (int)currentBook.bookType == 0 || PlayerPrefs.GetInt(currentBook.bookType + "_OWNED") == 1; }
+		get { return currentBook.bookType == Books.Book_1 || PlayerPrefs.GetInt(currentBook.bookType + "_OWNED") == 1; }
 	}
 
 	bool isFree
