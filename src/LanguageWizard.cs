@@ -278,8 +278,7 @@ public static class LanguageWizard
 
     public static void setCurrentLangaugeByID(int ID)
     {
-        SystemLanguage newLanguage = getLanguage(ID);
-        currentLanguage = newLanguage;
+        currentLanguage = getLanguage(ID);
     }
 
     public static string GetItemDescription(int id)
@@ -376,8 +375,8 @@ public static class LanguageWizard
 
     public static string GetBookName(int ID)
     {
-        BooksRow alchemistsRow = Google2u.Books.Instance.GetRow((Google2u.Books.rowIds)ID);
-        return alchemistsRow.GetStringDataByIndex(GetCurrentLanguageRowID());
+        BooksRow booksRow = Google2u.Books.Instance.GetRow((Google2u.Books.rowIds)ID);
+        return booksRow.GetStringDataByIndex(GetCurrentLanguageRowID());
     }
 
     public static string GetRandomSpeechBubble()
@@ -398,9 +397,9 @@ public static class LanguageWizard
 
     public static string GetSpeechBubble(int position)
     {
-        int skinID = WizardSkinManager.SkinID * 3;
+        int firstBubbleRow = WizardSkinManager.SkinID * 3;
 
-        Alchemists_BubblesRow alchemists_BubblesRow = Alchemists_Bubbles.Instance.GetRow((Alchemists_Bubbles.rowIds)skinID + position);
+        Alchemists_BubblesRow alchemists_BubblesRow = Alchemists_Bubbles.Instance.GetRow((Alchemists_Bubbles.rowIds)firstBubbleRow + position);
 
         return alchemists_BubblesRow.GetStringDataByIndex(GetCurrentLanguageRowID());
     }
