@@ -36,7 +36,7 @@ public class WizardSkinManager : MonoBehaviour {
         {
         if(_HeadSprite == null)
             {
-                _HeadSprite = GetSkingID(SkinID, eBodyPart.face);
+                _HeadSprite = GetSkinSprite(SkinID, eBodyPart.face);
             }
             return _HeadSprite;
         }
@@ -48,7 +48,7 @@ public class WizardSkinManager : MonoBehaviour {
         {
             if (_BodySprite == null)
             {
-                _BodySprite = GetSkingID(SkinID, eBodyPart.body);
+                _BodySprite = GetSkinSprite(SkinID, eBodyPart.body);
             }
             return _BodySprite;
         }
@@ -59,7 +59,7 @@ public class WizardSkinManager : MonoBehaviour {
         {
             if (_HandSprite == null)
             {
-                _HandSprite = GetSkingID(SkinID, eBodyPart.hands);
+                _HandSprite = GetSkinSprite(SkinID, eBodyPart.hands);
             }
             return _HandSprite;
         }
@@ -70,7 +70,7 @@ public class WizardSkinManager : MonoBehaviour {
         {
             if (_PortraitSprite == null)
             {
-                _PortraitSprite = GetSkingID(SkinID, eBodyPart.emblem);
+                _PortraitSprite = GetSkinSprite(SkinID, eBodyPart.emblem);
             }
             return _PortraitSprite;
 
@@ -126,8 +126,7 @@ public class WizardSkinManager : MonoBehaviour {
         int rand = Random.Range(0, UnlockedSkins.Count);
         if (UnlockedSkins.Count > 0)
         {
-            int tSkin = UnlockedSkins[rand];
-            return tSkin;
+            return UnlockedSkins[rand];
         }
         return 0;
     }
@@ -187,7 +186,7 @@ public class WizardSkinManager : MonoBehaviour {
         }
     }
 
-    public static  Sprite GetSkingID(int ID,  eBodyPart piece)
+    public static  Sprite GetSkinSprite(int ID,  eBodyPart piece)
     {
         switch (piece)
         {
