@@ -16,7 +16,7 @@ public class GenericGameStoreUI : MonoBehaviour
 	/// </summary>
 	private int GetPageLimit()
 	{
-		return Mathf.CeilToInt((float)store.GetItemsCount() / (float)mirrors.Length);
+		return Mathf.CeilToInt((float)store.GetItemsCount() / mirrors.Length);
 	}
 	void OnEnable()
 	{
