@@ -7,10 +7,10 @@ public class DisableOnKey : MonoBehaviour {
 	// Use this for initialization
 	void OnEnable () {
         // Objects are shown only when the key exists in PlayerPrefs, despite the class name.
-        bool GetDisabled = PlayerPrefs.HasKey(Key);
+        bool hasKey = PlayerPrefs.HasKey(Key);
         for (int i = 0; i < linkedObjects.Length; i++)
         {
-            linkedObjects[i].SetActive(GetDisabled);
+            linkedObjects[i].SetActive(hasKey);
         }
     }
 }
